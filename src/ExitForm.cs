@@ -1,0 +1,12 @@
+using DevExpress.XtraEditors;
+
+namespace MyApplication
+{
+    public partial class ExitForm : XtraForm
+    {
+        public ExitForm()
+        {
+            InitializeComponent();
+        }
+    }
+}

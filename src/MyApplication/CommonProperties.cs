@@ -1,0 +1,8 @@
+namespace MyApplication
+{
+    internal class CommonProperties
+    {
+        internal string columns;
+        internal string values;
+    }
+}
