@@ -841,6 +841,31 @@ namespace MyApplication
                 coursesTreeView.SelectedNode = node;
             }
         }
+
+        internal bool GetSnapToGridForManipulatingClass()
+        {
+            return MyApplication.Properties.Settings.Default.SnapToGrid;
+        }
+
+        internal int GetSnapTolerance()
+        {
+            return MyApplication.Properties.Settings.Default.SnapTolerance;
+        }
+
+        private void printButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void MainForm_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            MyUtilities.showHelp("");
+        }
+
+        private void statisticsGeneralTabPage_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            MyUtilities.showHelp("statistics");
+        }
+
         internal void ClearBottomBar ()
         {
             toolStripLabel1.Text = "";

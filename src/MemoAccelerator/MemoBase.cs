@@ -26,6 +26,7 @@ namespace MyApplication
 
         public static bool InitBase(string basePath)
         {
+            if (!File.Exists(basePath)) CreateBase(basePath);
             connectionString = "";
 
             bool incorrectVersion = CheckBaseVersion(basePath);
@@ -57,6 +58,24 @@ namespace MyApplication
                 }
             }
             return incorrectVersion;
+        }
+
+        // Creates the database at basePath by running memodb.sql, which ships beside the program
+        internal static void CreateBase(string basePath)
+        {
+            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "memodb.sql"));
+            string newPath = basePath + ".new";
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(basePath)));
+            File.Delete(newPath);
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + newPath))
+            {
+                connection.Open();
+                using (SQLiteCommand command = new SQLiteCommand(schema, connection))
+                {
+                    command.ExecuteNonQuery();
+                }
+            }
+            File.Move(newPath, basePath);
         }
 
         internal static bool restoreBaseFromFile(String newBasePath)

@@ -41,7 +41,7 @@ namespace MyApplication
             {
                 CurrentPlayElement = playElement;
             }
-            if (ProgramParameters.CurrentlyActivePlayer == ProgramParameters.WINDOWS_MEDIA_PLAYER)
+            if (ProgramParameters.CurrentlyActivePlayer == CurrentPlayer.WindowsMediaPlayer)
             {
                 if (previousSoundId != soundId)
                 {

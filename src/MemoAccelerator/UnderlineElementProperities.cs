@@ -224,7 +224,7 @@ namespace MyApplication
                 underlineLabel.SelectedInQueryMode = !underlineLabel.SelectedInQueryMode;
             }
             underlineLabel.Refresh();
-            if ((underlineLabel.SelectedMode == CurrentMode.ExecuteMode) && (underlineLabel.doItAfterMouseClickOnElement != null))
+            if ((underlineLabel.SelectedMode == CurrentMode.EditMode) && (underlineLabel.doItAfterMouseClickOnElement != null))
             {
                 underlineLabel.doItAfterMouseClickOnElement(underlineLabel.ParentUnderlineElement);
             }

@@ -126,6 +126,7 @@ namespace MyApplication {
 		private System.Windows.Forms.ToolStripMenuItem keyGeneratorToolStripMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem registerToolStripMenuItem;
 		internal DevExpress.Utils.DefaultToolTipController defaultToolTipController;
+		private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel;
 		private System.Windows.Forms.SaveFileDialog saveFileDialog;
 		private ImprovedTreeView statisticsCoursesTreeView;
 		internal ImprovedTabControl coursesIndexTabControl;

@@ -137,6 +137,7 @@ namespace MyApplication
             this.addFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.defaultToolTipController = new DevExpress.Utils.DefaultToolTipController(this.components);
+            this.defaultLookAndFeel = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             xtraTabControl5 = new ImprovedTabControl();
             ((System.ComponentModel.ISupportInitialize)(xtraTabControl5)).BeginInit();

@@ -1,0 +1,8 @@
+using DevExpress.XtraTab;
+
+namespace MyApplication
+{
+    class ImprovedTabControl : XtraTabControl
+    {
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Data.Common;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace MyApplication
+{
+    // Manages the user's exercise templates (PSTEMPLATES): lists, previews, renames and removes them.
+    public partial class TemplatesManagerForm : XtraForm
+    {
+        public TemplatesManagerForm()
+        {
+            InitializeComponent();
+        }
+
+        private void TemplatesManagerForm_Load(object sender, EventArgs e)
+        {
+            showTemplatesOnList(0);
+        }
+
+        public void HideCancelButton()
+        {
+            cancelButton.Visible = false;
+        }
+
+        private void showTemplatesOnList(int locateId)
+        {
+            templatesListBox.Items.Clear();
+            using (DbDataReader reader = MemoBase.GetDataReader("SELECT ID,TEMPLATENAME FROM PSTEMPLATES WHERE USERID='" + ProgramParameters.LoggedUserId + "' ORDER BY TEMPLATENAME"))
+            {
+                while (reader.Read())
+                {
+                    IDListItem item = new IDListItem(reader.GetInt32(reader.GetOrdinal("ID")), reader.GetString(reader.GetOrdinal("TEMPLATENAME")));
+                    templatesListBox.Items.Add(item);
+                    if (item.Id == locateId)
+                    {
+                        templatesListBox.SelectedItem = item;
+                    }
+                }
+            }
+            if (templatesListBox.SelectedItem == null && templatesListBox.Items.Count > 0)
+            {
+                templatesListBox.SelectedIndex = 0;
+            }
+        }
+
+        private int selectedTemplateId()
+        {
+            IDListItem item = templatesListBox.SelectedItem as IDListItem;
+            if (item == null)
+            {
+                XtraMessageBox.Show("You have to select the template");
+                return 0;
+            }
+            return item.Id;
+        }
+
+        private void previewButton_Click(object sender, EventArgs e)
+        {
+            int templateId = selectedTemplateId();
+            if (templateId == 0)
+            {
+                return;
+            }
+            ExercisePreviewForm exercisePreviewForm = new ExercisePreviewForm();
+            string exerciseName = "";
+            bool presentation = false;
+            using (DbDataReader reader = MemoBase.GetDataReader("SELECT EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='" + templateId + "'"))
+            {
+                if (reader.Read())
+                {
+                    exerciseName = reader.GetString(reader.GetOrdinal("EXERCISENAME"));
+                    exercisePreviewForm.workSpaceScrollableControl.BackColor = Color.FromArgb(reader.GetInt32(reader.GetOrdinal("BACKGROUNDCOLOR")));
+                    presentation = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PRESENTATION")));
+                }
+            }
+            DisplayExerciseClass.displayExercise(exercisePreviewForm.workSpaceScrollableControl, -templateId, CurrentMode.QueryMode, null, null);
+            exercisePreviewForm.Init(exerciseName, presentation);
+            exercisePreviewForm.ShowDialog();
+            exercisePreviewForm.Dispose();
+        }
+
+        private void renameButton_Click(object sender, EventArgs e)
+        {
+            int templateId = selectedTemplateId();
+            if (templateId == 0)
+            {
+                return;
+            }
+            ChangeNameForm changeNameForm = new ChangeNameForm();
+            changeNameForm.teName.Text = ((IDListItem)templatesListBox.SelectedItem).Text;
+            if (changeNameForm.ShowDialog() == DialogResult.OK)
+            {
+                MemoBase.ExecuteNonQuery("UPDATE PSTEMPLATES SET TEMPLATENAME='" + changeNameForm.teName.Text.Replace("'", "''") + "' WHERE ID='" + templateId + "'");
+                showTemplatesOnList(templateId);
+            }
+        }
+
+        // A template's elements are the PSELEMENTS rows whose OWNERID is -ID; their element tables are cleaned by CheckIntegrityForm.
+        private void deleteButton_Click(object sender, EventArgs e)
+        {
+            int templateId = selectedTemplateId();
+            if (templateId == 0)
+            {
+                return;
+            }
+            if (XtraMessageBox.Show("Do you really want to remove selected template ?", "MemoAccelerator", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                MemoBase.ExecuteNonQuery("DELETE FROM PSELEMENTS WHERE OWNERID='" + (-templateId) + "'");
+                MemoBase.ExecuteNonQuery("DELETE FROM PSTEMPLATES WHERE ID='" + templateId + "'");
+                if (ProgramParameters.EditorFormTemplateDefaultId == templateId)
+                {
+                    ProgramParameters.EditorFormTemplateDefaultId = 0;
+                }
+                showTemplatesOnList(0);
+            }
+        }
+    }
+}
