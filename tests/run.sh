@@ -8,7 +8,7 @@ out=tests/MemoAccelerator.Tests/bin/Debug/net48
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export HOME="$(mktemp -d)"   # a new database and settings for each run
 mono "$runner" \
-    "$out/MemoAccelerator.Tests.dll" -parallel none 2>&1 | tee "$HOME/tests.log"
+    "$out/MemoAccelerator.Tests.dll" -parallel none -noshadow 2>&1 | tee "$HOME/tests.log"
 status=${PIPESTATUS[0]}
 summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' "$HOME/tests.log" | tail -n 1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary"); failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
