@@ -109,9 +109,6 @@ namespace MyApplication
             // 
             // pieDiagram
             // 
-            this.pieDiagram.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
             this.pieDiagram.Location = new System.Drawing.Point(230, 36);
             this.pieDiagram.Name = "pieDiagram";
             this.pieDiagram.Size = new System.Drawing.Size(250, 250);
