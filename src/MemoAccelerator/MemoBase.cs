@@ -238,6 +238,7 @@ namespace MyApplication
                     minorBase = dataReader.GetInt32(dataReader.GetOrdinal("MINOR"));
                     buildBase = dataReader.GetInt32(dataReader.GetOrdinal("BUILD"));
                 }
+                dataReader.Close();
                 int majorProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
                 int minorProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor;
                 int buildProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
