@@ -25,6 +25,25 @@ namespace MyApplication.Tests
         }
 
         [Fact]
+        public void NewUserNeedsAMatchingConfirmationAndANewName()
+        {
+            int users = MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSUSERS");
+            using (NewUserForm form = new NewUserForm())
+            {
+                form.Show();
+                form.userTextEdit.Text = "ben";
+                form.passwordTextEdit.Text = "one";
+                form.confirmTextEdit.Text = "two";
+                form.okButton.PerformClick();
+                form.userTextEdit.Text = TestStart.UserName;
+                form.confirmTextEdit.Text = "one";
+                form.okButton.PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(users, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSUSERS"));
+        }
+
+        [Fact]
         public void LoginLetsInOnlyWithTheUsersPassword()
         {
             using (LoggingForm form = new LoggingForm())
