@@ -23,6 +23,7 @@ namespace MyApplication
             this.courseColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.repetitionsColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.stageColumnHeader = new System.Windows.Forms.ColumnHeader();
+            this.markColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.bottomPanel = new System.Windows.Forms.Panel();
             this.previewButton = new DevExpress.XtraEditors.SimpleButton();
             this.bottomPanel.SuspendLayout();
@@ -46,7 +47,8 @@ namespace MyApplication
             this.exerciseColumnHeader,
             this.courseColumnHeader,
             this.repetitionsColumnHeader,
-            this.stageColumnHeader});
+            this.stageColumnHeader,
+            this.markColumnHeader});
             this.exercisesListView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.exercisesListView.FullRowSelect = true;
             this.exercisesListView.HideSelection = false;
@@ -66,6 +68,8 @@ namespace MyApplication
             this.repetitionsColumnHeader.Width = 70;
             this.stageColumnHeader.Text = "Stage";
             this.stageColumnHeader.Width = 50;
+            this.markColumnHeader.Text = "Last mark";
+            this.markColumnHeader.Width = 80;
             // 
             // bottomPanel
             // 
@@ -109,6 +113,7 @@ namespace MyApplication
         private System.Windows.Forms.ColumnHeader courseColumnHeader;
         private System.Windows.Forms.ColumnHeader repetitionsColumnHeader;
         private System.Windows.Forms.ColumnHeader stageColumnHeader;
+        private System.Windows.Forms.ColumnHeader markColumnHeader;
         private System.Windows.Forms.Panel bottomPanel;
         private DevExpress.XtraEditors.SimpleButton previewButton;
     }

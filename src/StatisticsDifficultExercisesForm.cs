@@ -6,10 +6,12 @@ using DevExpress.XtraEditors;
 
 namespace MyApplication
 {
-    // Statistics tab page: the exercises of the selected course (or all courses) answered most often without advancing their stage.
+    // Statistics tab page: the exercises of the selected course (or all courses) answered most often without advancing their stage,
+    // most repetitions first, then the lowest last mark.
     public partial class StatisticsDifficultExercisesForm : XtraForm
     {
         private const int maxExercises = 100;
+        private static readonly string[] markNames = { "VERY BAD", "BAD", "AVERAGE", "GOOD", "VERY GOOD" };
 
         public StatisticsDifficultExercisesForm()
         {
@@ -19,25 +21,13 @@ namespace MyApplication
         public void Init(TreeNode treeNode)
         {
             exercisesListView.Items.Clear();
-            BaseTreeNode theNode = treeNode as BaseTreeNode;
-            string courseCondition = null;
-            if (theNode != null && theNode.BaseId == 0)
+            string courses = StatisticsGeneralForm.CoursesCondition(treeNode, infoLabel);
+            if (courses == null)
             {
-                infoLabel.Text = theNode.Text;
-                courseCondition = "E.BASEID IN (SELECT ID FROM PSBASES WHERE USERID='" + ProgramParameters.LoggedUserId + "')";
-            }
-            else if (theNode != null && theNode.SelectedImageIndex == BasesTreeView.baseImageIndex)
-            {
-                infoLabel.Text = "COURSE: " + theNode.Text;
-                courseCondition = "E.BASEID='" + theNode.BaseId + "'";
-            }
-            if (courseCondition == null)
-            {
-                infoLabel.Text = "-";
                 return;
             }
-            string sql = "SELECT E.ID,E.EXERCISENAME,E.REPETITIONS,E.STAGE,B.NAME FROM PSEXERCISES AS E, PSBASES AS B WHERE E.BASEID=B.ID AND "
-                + courseCondition + " AND E.PRESENTATION='0' AND E.REPETITIONS>E.STAGE ORDER BY (E.REPETITIONS-E.STAGE) DESC, E.EXERCISENAME LIMIT " + maxExercises;
+            string sql = "SELECT E.ID,E.EXERCISENAME,E.REPETITIONS,E.STAGE,E.ANSWER,B.NAME FROM PSEXERCISES AS E, PSBASES AS B WHERE E.BASEID=B.ID AND E.BASEID"
+                + courses + " AND E.PRESENTATION='0' AND E.REPETITIONS>E.STAGE ORDER BY E.REPETITIONS DESC, E.ANSWER, E.EXERCISENAME LIMIT " + maxExercises;
             using (DbDataReader reader = MemoBase.GetDataReader(sql))
             {
                 while (reader.Read())
@@ -46,6 +36,7 @@ namespace MyApplication
                     item.SubItems.Add(reader.GetString(reader.GetOrdinal("NAME")));
                     item.SubItems.Add(reader.GetInt32(reader.GetOrdinal("REPETITIONS")).ToString(CultureInfo.InvariantCulture));
                     item.SubItems.Add(reader.GetInt32(reader.GetOrdinal("STAGE")).ToString(CultureInfo.InvariantCulture));
+                    item.SubItems.Add(markNames[reader.GetInt32(reader.GetOrdinal("ANSWER"))]);
                     item.Tag = reader.GetInt32(reader.GetOrdinal("ID"));
                     exercisesListView.Items.Add(item);
                 }

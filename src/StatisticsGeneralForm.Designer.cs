@@ -18,6 +18,8 @@ namespace MyApplication
         private void InitializeComponent()
         {
             this.infoLabel = new System.Windows.Forms.Label();
+            this.coursesLabel = new DevExpress.XtraEditors.LabelControl();
+            this.coursesValueLabel = new DevExpress.XtraEditors.LabelControl();
             this.exercisesLabel = new DevExpress.XtraEditors.LabelControl();
             this.exercisesValueLabel = new DevExpress.XtraEditors.LabelControl();
             this.presentationsLabel = new DevExpress.XtraEditors.LabelControl();
@@ -28,6 +30,10 @@ namespace MyApplication
             this.learnedValueLabel = new DevExpress.XtraEditors.LabelControl();
             this.toLearnLabel = new DevExpress.XtraEditors.LabelControl();
             this.toLearnValueLabel = new DevExpress.XtraEditors.LabelControl();
+            this.inLearningLabel = new DevExpress.XtraEditors.LabelControl();
+            this.inLearningValueLabel = new DevExpress.XtraEditors.LabelControl();
+            this.repetitionsDoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.repetitionsDoneValueLabel = new DevExpress.XtraEditors.LabelControl();
             this.pieDiagram = new MyApplication.PieDiagram();
             ((System.ComponentModel.ISupportInitialize)(this.pieDiagram)).BeginInit();
             this.SuspendLayout();
@@ -44,68 +50,104 @@ namespace MyApplication
             this.infoLabel.Text = "-";
             this.infoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
+            // coursesLabel
+            // 
+            this.coursesLabel.Location = new System.Drawing.Point(12, 36);
+            this.coursesLabel.Name = "coursesLabel";
+            this.coursesLabel.Text = "Courses:";
+            // 
+            // coursesValueLabel
+            // 
+            this.coursesValueLabel.Location = new System.Drawing.Point(160, 36);
+            this.coursesValueLabel.Name = "coursesValueLabel";
+            this.coursesValueLabel.Text = "0";
+            // 
             // exercisesLabel
             // 
-            this.exercisesLabel.Location = new System.Drawing.Point(12, 36);
+            this.exercisesLabel.Location = new System.Drawing.Point(12, 56);
             this.exercisesLabel.Name = "exercisesLabel";
             this.exercisesLabel.Text = "Exercises:";
             // 
             // exercisesValueLabel
             // 
-            this.exercisesValueLabel.Location = new System.Drawing.Point(160, 36);
+            this.exercisesValueLabel.Location = new System.Drawing.Point(160, 56);
             this.exercisesValueLabel.Name = "exercisesValueLabel";
             this.exercisesValueLabel.Text = "0";
             // 
             // presentationsLabel
             // 
-            this.presentationsLabel.Location = new System.Drawing.Point(12, 56);
+            this.presentationsLabel.Location = new System.Drawing.Point(12, 76);
             this.presentationsLabel.Name = "presentationsLabel";
             this.presentationsLabel.Text = "Presentations:";
             // 
             // presentationsValueLabel
             // 
-            this.presentationsValueLabel.Location = new System.Drawing.Point(160, 56);
+            this.presentationsValueLabel.Location = new System.Drawing.Point(160, 76);
             this.presentationsValueLabel.Name = "presentationsValueLabel";
             this.presentationsValueLabel.Text = "0";
             // 
             // repetitionsLabel
             // 
             this.repetitionsLabel.Appearance.ForeColor = System.Drawing.Color.FromArgb(92, 131, 180);
-            this.repetitionsLabel.Location = new System.Drawing.Point(12, 86);
+            this.repetitionsLabel.Location = new System.Drawing.Point(12, 106);
             this.repetitionsLabel.Name = "repetitionsLabel";
             this.repetitionsLabel.Text = "Repetitions for today:";
             // 
             // repetitionsValueLabel
             // 
-            this.repetitionsValueLabel.Location = new System.Drawing.Point(160, 86);
+            this.repetitionsValueLabel.Location = new System.Drawing.Point(160, 106);
             this.repetitionsValueLabel.Name = "repetitionsValueLabel";
             this.repetitionsValueLabel.Text = "0";
             // 
             // learnedLabel
             // 
             this.learnedLabel.Appearance.ForeColor = System.Drawing.Color.FromArgb(207, 93, 96);
-            this.learnedLabel.Location = new System.Drawing.Point(12, 106);
+            this.learnedLabel.Location = new System.Drawing.Point(12, 126);
             this.learnedLabel.Name = "learnedLabel";
             this.learnedLabel.Text = "Learned exercises:";
             // 
             // learnedValueLabel
             // 
-            this.learnedValueLabel.Location = new System.Drawing.Point(160, 106);
+            this.learnedValueLabel.Location = new System.Drawing.Point(160, 126);
             this.learnedValueLabel.Name = "learnedValueLabel";
             this.learnedValueLabel.Text = "0";
             // 
             // toLearnLabel
             // 
             this.toLearnLabel.Appearance.ForeColor = System.Drawing.Color.FromArgb(207, 157, 78);
-            this.toLearnLabel.Location = new System.Drawing.Point(12, 126);
+            this.toLearnLabel.Location = new System.Drawing.Point(12, 146);
             this.toLearnLabel.Name = "toLearnLabel";
             this.toLearnLabel.Text = "Exercises to learn:";
             // 
             // toLearnValueLabel
             // 
-            this.toLearnValueLabel.Location = new System.Drawing.Point(160, 126);
+            this.toLearnValueLabel.Location = new System.Drawing.Point(160, 146);
             this.toLearnValueLabel.Name = "toLearnValueLabel";
             this.toLearnValueLabel.Text = "0";
+            // 
+            // inLearningLabel
+            // 
+            this.inLearningLabel.Location = new System.Drawing.Point(12, 166);
+            this.inLearningLabel.Name = "inLearningLabel";
+            this.inLearningLabel.Text = "Exercises in learning:";
+            // 
+            // inLearningValueLabel
+            // 
+            this.inLearningValueLabel.Location = new System.Drawing.Point(160, 166);
+            this.inLearningValueLabel.Name = "inLearningValueLabel";
+            this.inLearningValueLabel.Text = "0";
+            // 
+            // repetitionsDoneLabel
+            // 
+            this.repetitionsDoneLabel.Location = new System.Drawing.Point(12, 196);
+            this.repetitionsDoneLabel.Name = "repetitionsDoneLabel";
+            this.repetitionsDoneLabel.Text = "Repetitions done:";
+            // 
+            // repetitionsDoneValueLabel
+            // 
+            this.repetitionsDoneValueLabel.Location = new System.Drawing.Point(160, 196);
+            this.repetitionsDoneValueLabel.Name = "repetitionsDoneValueLabel";
+            this.repetitionsDoneValueLabel.Text = "0";
             // 
             // pieDiagram
             // 
@@ -122,6 +164,10 @@ namespace MyApplication
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(500, 300);
             this.Controls.Add(this.pieDiagram);
+            this.Controls.Add(this.repetitionsDoneValueLabel);
+            this.Controls.Add(this.repetitionsDoneLabel);
+            this.Controls.Add(this.inLearningValueLabel);
+            this.Controls.Add(this.inLearningLabel);
             this.Controls.Add(this.toLearnValueLabel);
             this.Controls.Add(this.toLearnLabel);
             this.Controls.Add(this.learnedValueLabel);
@@ -132,6 +178,8 @@ namespace MyApplication
             this.Controls.Add(this.presentationsLabel);
             this.Controls.Add(this.exercisesValueLabel);
             this.Controls.Add(this.exercisesLabel);
+            this.Controls.Add(this.coursesValueLabel);
+            this.Controls.Add(this.coursesLabel);
             this.Controls.Add(this.infoLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "StatisticsGeneralForm";
@@ -145,6 +193,8 @@ namespace MyApplication
         #endregion
 
         private System.Windows.Forms.Label infoLabel;
+        private DevExpress.XtraEditors.LabelControl coursesLabel;
+        private DevExpress.XtraEditors.LabelControl coursesValueLabel;
         private DevExpress.XtraEditors.LabelControl exercisesLabel;
         private DevExpress.XtraEditors.LabelControl exercisesValueLabel;
         private DevExpress.XtraEditors.LabelControl presentationsLabel;
@@ -155,6 +205,10 @@ namespace MyApplication
         private DevExpress.XtraEditors.LabelControl learnedValueLabel;
         private DevExpress.XtraEditors.LabelControl toLearnLabel;
         private DevExpress.XtraEditors.LabelControl toLearnValueLabel;
+        private DevExpress.XtraEditors.LabelControl inLearningLabel;
+        private DevExpress.XtraEditors.LabelControl inLearningValueLabel;
+        private DevExpress.XtraEditors.LabelControl repetitionsDoneLabel;
+        private DevExpress.XtraEditors.LabelControl repetitionsDoneValueLabel;
         private PieDiagram pieDiagram;
     }
 }

@@ -118,12 +118,10 @@ namespace MyApplication
             rect.Width = leftColumnWidth;
             rect.Height = ((Height - (topColumnHeight + 3)) / 6);
 
-            int weekNumber = getWeekNumber(new DateTime(currentYear, currentMonth, 1));
-            
             for (int i = 1; i <= 6; i++)
             {                    
                 rect.Y = topColumnHeight + 2 + (i - 1) * rect.Height;
-                drawHeaderCell(rect, (weekNumber+i-1).ToString(CultureInfo.InvariantCulture));         
+                drawHeaderCell(rect, getWeekNumber(new DateTime(currentYear, currentMonth, 1).AddDays(7 * (i - 1))).ToString(CultureInfo.InvariantCulture));         
             }
                 
             rect.Y = 0;
