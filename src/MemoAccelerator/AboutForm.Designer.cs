@@ -86,8 +86,8 @@ namespace MyApplication
         #endregion
 
         private System.Windows.Forms.PictureBox logoPictureBox;
-        private DevExpress.XtraEditors.LabelControl nameLabel;
-        private DevExpress.XtraEditors.LabelControl versionLabel;
+        internal DevExpress.XtraEditors.LabelControl nameLabel;
+        internal DevExpress.XtraEditors.LabelControl versionLabel;
         private DevExpress.XtraEditors.SimpleButton okButton;
     }
 }

@@ -54,6 +54,7 @@ namespace MyApplication
 
         private void optionsForm_Load(object sender, EventArgs e)
         {
+            callOnlyInDebugMode();
         }
 
         private void checkIntegrityButton_Click(object sender, EventArgs e)

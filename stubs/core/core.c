@@ -126,3 +126,13 @@ void _decrypt(unsigned char *codedBytes, int length, unsigned char *decodedBytes
 {
     transform(codedBytes, length, decodedBytes, kind, encodedKeyBytes, keyLength);
 }
+
+/* Buyer's key for a published course (publisher's key, course identifier, buyer's name): the licence
+   server makes keys, so this stand-in makes none and leaves an empty (NUL-started) key. */
+void _getkfou(unsigned char *encodedKeyBytes, int keyLength, int identifier,
+              unsigned char *userBytes, int userLength, unsigned char *encodedBytes)
+{
+    (void)encodedKeyBytes; (void)keyLength; (void)identifier; (void)userBytes; (void)userLength;
+    if (encodedBytes != 0)
+        encodedBytes[0] = 0;
+}
