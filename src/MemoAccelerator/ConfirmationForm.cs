@@ -1,21 +1,16 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
 namespace MyApplication
 {
     /// <summary>
-    /// Asks for a user's password before that user is deleted, edited or given a new password (ConfirmationKind)
+    /// Asks for a user's password before that user is deleted, edited or given a new password (ConfirmationKind);
+    /// the rows of NewUserForm: the password, and for a new password the new one and its confirmation
     /// </summary>
-    public partial class ConfirmationForm : XtraForm
+    public class ConfirmationForm : NewUserForm
     {
         private ConfirmationKind kind;
         private int userId;
-
-        public ConfirmationForm()
-        {
-            InitializeComponent();
-        }
 
         internal void Init(ConfirmationKind confirmationKind, int confirmedUserId, string userName)
         {
@@ -23,22 +18,24 @@ namespace MyApplication
             userId = confirmedUserId;
             string[] captions = { "Delete user", "Edit user", "Change password" };
             Text = captions[(int)kind] + " - " + userName;
+            userLabel.Text = "Password :";
+            userTextEdit.Properties.PasswordChar = '*';
+            passwordLabel.Text = "New password :";
             bool newPassword = kind == ConfirmationKind.ChangePassword;
-            newPasswordLabel.Visible = newPasswordTextEdit.Visible = newPassword;
-            confirmLabel.Visible = confirmTextEdit.Visible = newPassword;
+            passwordLabel.Visible = passwordTextEdit.Visible = confirmLabel.Visible = confirmTextEdit.Visible = newPassword;
         }
 
-        private void okButton_Click(object sender, EventArgs e)
+        protected override void okButton_Click(object sender, EventArgs e)
         {
             string password = MemoBase.ExecuteNonQueryAndGetString("SELECT PASSWORD FROM PSUSERS WHERE ID='" + userId + "'");
-            if (password != MyUtilities.GetMD5Hash(passwordTextEdit.Text))
+            if (password != MyUtilities.GetMD5Hash(userTextEdit.Text))
             {
                 messageLabel.Text = "Wrong password.";
-                passwordTextEdit.Text = "";
-                passwordTextEdit.Focus();
+                userTextEdit.Text = "";
+                userTextEdit.Focus();
                 return;
             }
-            if (kind == ConfirmationKind.ChangePassword && newPasswordTextEdit.Text != confirmTextEdit.Text)
+            if (kind == ConfirmationKind.ChangePassword && passwordTextEdit.Text != confirmTextEdit.Text)
             {
                 messageLabel.Text = "The passwords differ.";
                 return;

@@ -48,16 +48,6 @@ namespace MyApplication
             this.identifierSpinEdit.Location = new System.Drawing.Point(110, 12);
             this.identifierSpinEdit.Name = "identifierSpinEdit";
             this.identifierSpinEdit.Properties.IsFloatValue = false;
-            this.identifierSpinEdit.Properties.MaxValue = new decimal(new int[] {
-            9999,
-            0,
-            0,
-            0});
-            this.identifierSpinEdit.Properties.MinValue = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
             this.identifierSpinEdit.Size = new System.Drawing.Size(87, 20);
             this.identifierSpinEdit.TabIndex = 0;
             // 

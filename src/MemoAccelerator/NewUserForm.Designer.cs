@@ -137,11 +137,11 @@ namespace MyApplication
 
         #endregion
 
-        private DevExpress.XtraEditors.LabelControl userLabel;
+        internal DevExpress.XtraEditors.LabelControl userLabel;
         public DevExpress.XtraEditors.TextEdit userTextEdit;
-        private DevExpress.XtraEditors.LabelControl passwordLabel;
+        internal DevExpress.XtraEditors.LabelControl passwordLabel;
         internal DevExpress.XtraEditors.TextEdit passwordTextEdit;
-        private DevExpress.XtraEditors.LabelControl confirmLabel;
+        internal DevExpress.XtraEditors.LabelControl confirmLabel;
         internal DevExpress.XtraEditors.TextEdit confirmTextEdit;
         internal DevExpress.XtraEditors.LabelControl messageLabel;
         internal DevExpress.XtraEditors.SimpleButton okButton;

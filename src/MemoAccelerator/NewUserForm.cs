@@ -16,7 +16,7 @@ namespace MyApplication
             InitializeComponent();
         }
 
-        private void okButton_Click(object sender, EventArgs e)
+        protected virtual void okButton_Click(object sender, EventArgs e)
         {
             string name = userTextEdit.Text.Trim();
             if (name.Length == 0)

@@ -99,7 +99,7 @@ namespace MyApplication
             ConfirmationForm confirmationForm = user == null ? null : confirm(ConfirmationKind.ChangePassword, user);
             if (confirmationForm != null)
             {
-                MemoBase.ExecuteNonQuery("UPDATE PSUSERS SET PASSWORD='" + MyUtilities.GetMD5Hash(confirmationForm.newPasswordTextEdit.Text) +
+                MemoBase.ExecuteNonQuery("UPDATE PSUSERS SET PASSWORD='" + MyUtilities.GetMD5Hash(confirmationForm.passwordTextEdit.Text) +
                     "' WHERE ID='" + user.Id + "'");
             }
         }

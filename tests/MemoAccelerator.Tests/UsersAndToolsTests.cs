@@ -75,8 +75,8 @@ namespace MyApplication.Tests
         {
             TestStart.Answer<ConfirmationForm>(form =>
             {
-                form.passwordTextEdit.Text = password;
-                form.newPasswordTextEdit.Text = form.confirmTextEdit.Text = "new";
+                form.userTextEdit.Text = password;
+                form.passwordTextEdit.Text = form.confirmTextEdit.Text = "new";
                 form.okButton.PerformClick();
             });
         }
@@ -172,7 +172,7 @@ namespace MyApplication.Tests
             {
                 TestStart.Answer<ConfirmationForm>(f =>
                 {
-                    f.passwordTextEdit.Text = "g2";
+                    f.userTextEdit.Text = "g2";
                     f.okButton.PerformClick();
                     message = f.messageLabel.Text;
                     f.cancelButton.PerformClick();
