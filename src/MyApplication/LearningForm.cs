@@ -407,6 +407,7 @@ namespace MyApplication {
             }
 
             if(LearningClass.allRepetitions > 0) {
+                LearningClass.SaveSession(this.startTime, delta);
                 LearningSummaryForm learningSummaryForm = new LearningSummaryForm();
                 learningSummaryForm.Init(delta, LearningClass.allRepetitions, LearningClass.answeredIdList.Count, LearningClass.answers, LearningClass.firstanswers);
                 learningSummaryForm.ShowDialog();
@@ -497,6 +498,7 @@ namespace MyApplication {
                 } else {
                     this.queryMode = true; // First query and then answer
                     this.showExerciseCompletely(this.currentExerciseLearningClass);
+                    showLearningFormBottomInformation();
                 }
             }
         }

@@ -10,7 +10,8 @@
  *   - The effective mark is the current one, tempered by a worse first answer of the day:
  *     e = min(second, ceil((first + second) / 2)).
  *   - Next stage from stage s: e=0 -> 0, e=1 -> s/2, e=2 -> max(s,1), e=3 -> s+1, e=4 -> s+2,
- *     capped at 5. A new exercise is scheduled as from stage 0, but gets at least stage 1.
+ *     capped at 5. A new exercise is scheduled as from stage 1 (so a very good answer reaches
+ *     stage 3, which the program counts as learned), but gets at least stage 1.
  *   - Days to the next repetition: 1 for e <= 1, else INTERVAL[next stage], halved for e = 2.
  *   So a better mark never gives a lower stage or a shorter interval, and the interval grows
  *   with the stage. learningProcess (the OADate of the last answer) is not used: the rule
@@ -61,7 +62,7 @@ static int days_for(int e, int stage)
 
 static int stage_new(int first, int second)
 {
-    int s = next_stage(effective_mark(first, second), 0);
+    int s = next_stage(effective_mark(first, second), 1);
     return s < 1 ? 1 : s;
 }
 

@@ -292,6 +292,7 @@ namespace MyApplication
                     exerciseClass = exerciseLearningClass;
                     exerciseClass.loadExercise(repetitionsIdList[repetitionIndicator]);
                 }
+                else exerciseClass = getNextRepetition();
             }
             return exerciseClass;
         }
@@ -422,6 +423,7 @@ namespace MyApplication
                     exerciseClass = exerciseLearningClass;
                     exerciseClass.loadExercise(newExercisesIdList[newExercisesIndicator]);
                 }
+                else exerciseClass = getNextNewExercise();
             }
             return exerciseClass;
         }
@@ -436,6 +438,7 @@ namespace MyApplication
                 repetitionIndicator--;
                 return;
             }
+            countNewExercise(exerciseClass.Id);
             newExercisesIdList.RemoveAt(newExercisesIdList.IndexOf(exerciseClass.Id));
             newExercisesIndicator--;
         }
@@ -462,6 +465,7 @@ namespace MyApplication
                 repetitionIndicator--;
                 return;
             }
+            countNewExercise(exerciseClass.Id);
             exerciseClass.SaveNewExerciseAsLearned();
             learnedExercises++;
             newExercisesIdList.RemoveAt(newExercisesIdList.IndexOf(exerciseClass.Id));
@@ -489,6 +493,7 @@ namespace MyApplication
                 exerciseClass.SaveRepetitionToOutstanding(mark);
                 return;
             }
+            countNewExercise(exerciseClass.Id);
             if (answeredIdList.IndexOf(exerciseClass.Id) == -1) answeredIdList.Add(exerciseClass.Id);
             if (mark > 2) // odpowiedź dobra
             {                
@@ -498,6 +503,22 @@ namespace MyApplication
                 return;
             }
             exerciseClass.SaveNewExerciseToOutstanding(mark);
+        }
+
+        // A new exercise taken for the first time in this session counts against its course's learning group of today.
+        private static void countNewExercise(int exerciseId)
+        {
+            if (answeredIdList.IndexOf(exerciseId) != -1) return;
+            MemoBase.ExecuteNonQuery("UPDATE PSBASES SET TODAYNEWEXERCISES=TODAYNEWEXERCISES+1 WHERE ID='" + coursesList[0].Id + "'");
+        }
+
+        // Records the finished session of the logged user for the statistics.
+        internal static void SaveSession(DateTime startTime, TimeSpan duration)
+        {
+            String startS = startTime.ToOADate().ToString(CultureInfo.InvariantCulture);
+            MemoBase.ExecuteNonQuery("INSERT INTO PSSESSIONS(USERID,STARTTIME,DURATION,REPETITIONS,EXERCISES,ANSWER0,ANSWER1,ANSWER2,ANSWER3,ANSWER4) VALUES('"
+                + ProgramParameters.LoggedUserId + "','" + startS + "','" + (int)duration.TotalSeconds + "','" + allRepetitions + "','" + answeredIdList.Count
+                + "','" + answers[0] + "','" + answers[1] + "','" + answers[2] + "','" + answers[3] + "','" + answers[4] + "')");
         }
     }
 }

@@ -457,6 +457,7 @@ namespace MyApplication
 
         private void dataGridView_SelectionChanged(object sender, EventArgs e)
         {
+            refreshUpAndDownCourseButtons();
         }
 
         private void dataGridView_RowEnter(object sender, DataGridViewCellEventArgs e)
