@@ -24,8 +24,8 @@ namespace MyApplication.Tests
             for (int i = 1; i <= count; i++)
             {
                 ExerciseLearningClass exercise = new ExerciseLearningClass();
-                exercise.loadExercise(MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSEXERCISES(BASEID,INDEXNUMBER,EXERCISENAME) VALUES('"
-                    + node.BaseId + "','" + i + "','" + name + " " + i + "')"));
+                exercise.loadExercise(MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSEXERCISES(BASEID,INDEXNUMBER,BACKGROUNDCOLOR,EXERCISENAME) VALUES('"
+                    + node.BaseId + "','" + i + "','" + System.Drawing.Color.White.ToArgb() + "','" + name + " " + i + "')"));
                 exercises.Add(exercise);
             }
             return node;
