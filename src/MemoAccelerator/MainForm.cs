@@ -289,6 +289,8 @@ namespace MyApplication
             form.HideCancelButton();
             form.Init(ProgramParameters.CurrentBaseId, 0);
             form.ShowDialog();
+            if (form.RefreshExercises && indexTreeView.SelectedNode is IDTreeNode && ((IDTreeNode)indexTreeView.SelectedNode).Id > 0)
+                showExercise(((IDTreeNode)indexTreeView.SelectedNode).Id);
         }
 
         private void virtualKeyboardsButton_Click(object sender, EventArgs e)

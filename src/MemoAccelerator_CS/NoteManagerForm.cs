@@ -410,7 +410,7 @@ namespace MyApplication
                 textRtf = frm.extendedRichTextBox.Rtf.ToString(CultureInfo.InvariantCulture);
 
                 int newNoteId = 0;
-                newNoteId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSNOTES(USERID,NOTENAME) VALUES('" + ProgramParameters.LoggedUserId + "','" + noteName.Replace("'", "''") + "')");
+                newNoteId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSNOTES(USERID,NOTENAME,BACKGROUNDCOLOR) VALUES('" + ProgramParameters.LoggedUserId + "','" + noteName.Replace("'", "''") + "','" + frm.extendedRichTextBox.BackColor.ToArgb() + "')");
                 var encoding = new System.Text.UTF8Encoding();
                 byte[] data = encoding.GetBytes(textRtf);
                 MemoBase.UpdatePicture("PSNOTES", newNoteId, "NOTEDATA", data);
@@ -487,7 +487,7 @@ namespace MyApplication
                 textRtf = frm.extendedRichTextBox.Rtf.ToString(CultureInfo.InvariantCulture);
 
                 int newNoteId = 0;
-                newNoteId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSNOTES(USERID,NOTENAME) VALUES('" + ProgramParameters.LoggedUserId + "','" + fileName.Replace("'", "''") + "')");
+                newNoteId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSNOTES(USERID,NOTENAME,BACKGROUNDCOLOR) VALUES('" + ProgramParameters.LoggedUserId + "','" + fileName.Replace("'", "''") + "','" + frm.extendedRichTextBox.BackColor.ToArgb() + "')");
                 var encoding = new System.Text.UTF8Encoding();
                 byte[] data = encoding.GetBytes(textRtf);
                 MemoBase.UpdatePicture("PSNOTES", newNoteId, "NOTEDATA", data);

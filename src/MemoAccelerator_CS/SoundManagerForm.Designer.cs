@@ -27,6 +27,8 @@ namespace MyApplication
             this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
             this.playButton = new DevExpress.XtraEditors.SimpleButton();
             this.stopButton = new DevExpress.XtraEditors.SimpleButton();
+            this.saveButton = new DevExpress.XtraEditors.SimpleButton();
+            this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.bottomPanel = new System.Windows.Forms.Panel();
             this.okButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
@@ -71,6 +73,7 @@ namespace MyApplication
             this.buttonsPanel.Controls.Add(this.deleteButton);
             this.buttonsPanel.Controls.Add(this.playButton);
             this.buttonsPanel.Controls.Add(this.stopButton);
+            this.buttonsPanel.Controls.Add(this.saveButton);
             this.buttonsPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonsPanel.Name = "buttonsPanel";
             this.buttonsPanel.Size = new System.Drawing.Size(360, 35);
@@ -125,6 +128,16 @@ namespace MyApplication
             this.stopButton.TabIndex = 4;
             this.stopButton.ToolTip = "Stop playing.";
             this.stopButton.Click += new System.EventHandler(this.stopButton_Click);
+            // 
+            // saveButton
+            // 
+            this.saveButton.Image = global::MyApplication.Properties.Resources.filesave22;
+            this.saveButton.Location = new System.Drawing.Point(220, 3);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(34, 30);
+            this.saveButton.TabIndex = 5;
+            this.saveButton.ToolTip = "Save the selected sounds to files in a folder.";
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
             // bottomPanel
             // 
@@ -195,6 +208,8 @@ namespace MyApplication
         private DevExpress.XtraEditors.SimpleButton deleteButton;
         private DevExpress.XtraEditors.SimpleButton playButton;
         private DevExpress.XtraEditors.SimpleButton stopButton;
+        private DevExpress.XtraEditors.SimpleButton saveButton;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
         private System.Windows.Forms.Panel bottomPanel;
         private DevExpress.XtraEditors.SimpleButton okButton;
         private DevExpress.XtraEditors.SimpleButton cancelButton;

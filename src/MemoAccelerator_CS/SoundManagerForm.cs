@@ -212,6 +212,32 @@ namespace MyApplication
             }
         }
 
+        // writes each selected sound as name + extension, with a free name where the file exists
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            if (soundListBox.SelectedItem == null)
+            {
+                XtraMessageBox.Show("You have to select the sound(s)");
+                return;
+            }
+            folderBrowserDialog.Description = "Select Folder";
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK || !Directory.Exists(folderBrowserDialog.SelectedPath))
+            {
+                return;
+            }
+            foreach (ImageListBoxItem item in soundListBox.SelectedItems)
+            {
+                IDListItem sound = (IDListItem)item.Value;
+                string name = sound.Text;
+                string extension = MemoBase.ExecuteNonQueryAndGetString("SELECT EXTENSION FROM PSSOUNDS WHERE ID='" + sound.Id + "'");
+                while (File.Exists(Path.Combine(folderBrowserDialog.SelectedPath, name + extension)))
+                {
+                    name = ImageManagerForm.getNextName(name);
+                }
+                File.WriteAllBytes(Path.Combine(folderBrowserDialog.SelectedPath, name + extension), MemoBase.LoadPicture("PSSOUNDS", sound.Id, "SOUNDDATA"));
+            }
+        }
+
         private void SoundManagerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             stopButton_Click(sender, e);

@@ -27,6 +27,9 @@ namespace MyApplication
             this.keyTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.addKeyButton = new DevExpress.XtraEditors.SimpleButton();
             this.deleteKeyButton = new DevExpress.XtraEditors.SimpleButton();
+            this.editKeyButton = new DevExpress.XtraEditors.SimpleButton();
+            this.moveUpKeyButton = new DevExpress.XtraEditors.SimpleButton();
+            this.moveDownKeyButton = new DevExpress.XtraEditors.SimpleButton();
             this.okButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.keyboardsListBox)).BeginInit();
@@ -90,18 +93,19 @@ namespace MyApplication
             this.keysListBox.Name = "keysListBox";
             this.keysListBox.Size = new System.Drawing.Size(150, 240);
             this.keysListBox.TabIndex = 4;
+            this.keysListBox.SelectedIndexChanged += new System.EventHandler(this.keysListBox_SelectedIndexChanged);
             // 
             // keyTextEdit
             // 
             this.keyTextEdit.Location = new System.Drawing.Point(224, 278);
             this.keyTextEdit.Name = "keyTextEdit";
-            this.keyTextEdit.Size = new System.Drawing.Size(70, 20);
+            this.keyTextEdit.Size = new System.Drawing.Size(34, 20);
             this.keyTextEdit.TabIndex = 5;
             // 
             // addKeyButton
             // 
             this.addKeyButton.Image = global::MyApplication.Properties.Resources.plus;
-            this.addKeyButton.Location = new System.Drawing.Point(300, 273);
+            this.addKeyButton.Location = new System.Drawing.Point(262, 273);
             this.addKeyButton.Name = "addKeyButton";
             this.addKeyButton.Size = new System.Drawing.Size(34, 30);
             this.addKeyButton.TabIndex = 6;
@@ -118,11 +122,41 @@ namespace MyApplication
             this.deleteKeyButton.ToolTip = "Remove the selected key.";
             this.deleteKeyButton.Click += new System.EventHandler(this.deleteKeyButton_Click);
             // 
+            // editKeyButton
+            // 
+            this.editKeyButton.Image = global::MyApplication.Properties.Resources.edit1;
+            this.editKeyButton.Location = new System.Drawing.Point(300, 273);
+            this.editKeyButton.Name = "editKeyButton";
+            this.editKeyButton.Size = new System.Drawing.Size(34, 30);
+            this.editKeyButton.TabIndex = 10;
+            this.editKeyButton.ToolTip = "Replace the selected key with the one typed.";
+            this.editKeyButton.Click += new System.EventHandler(this.editKeyButton_Click);
+            // 
+            // moveUpKeyButton
+            // 
+            this.moveUpKeyButton.Image = global::MyApplication.Properties.Resources.moveup;
+            this.moveUpKeyButton.Location = new System.Drawing.Point(380, 27);
+            this.moveUpKeyButton.Name = "moveUpKeyButton";
+            this.moveUpKeyButton.Size = new System.Drawing.Size(34, 30);
+            this.moveUpKeyButton.TabIndex = 11;
+            this.moveUpKeyButton.ToolTip = "Move the selected key up.";
+            this.moveUpKeyButton.Click += new System.EventHandler(this.moveUpKeyButton_Click);
+            // 
+            // moveDownKeyButton
+            // 
+            this.moveDownKeyButton.Image = global::MyApplication.Properties.Resources.movedown;
+            this.moveDownKeyButton.Location = new System.Drawing.Point(380, 63);
+            this.moveDownKeyButton.Name = "moveDownKeyButton";
+            this.moveDownKeyButton.Size = new System.Drawing.Size(34, 30);
+            this.moveDownKeyButton.TabIndex = 12;
+            this.moveDownKeyButton.ToolTip = "Move the selected key down.";
+            this.moveDownKeyButton.Click += new System.EventHandler(this.moveDownKeyButton_Click);
+            // 
             // okButton
             // 
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.Image = global::MyApplication.Properties.Resources.ok1;
-            this.okButton.Location = new System.Drawing.Point(309, 315);
+            this.okButton.Location = new System.Drawing.Point(349, 315);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(65, 30);
             this.okButton.TabIndex = 9;
@@ -132,7 +166,7 @@ namespace MyApplication
             // 
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Image = global::MyApplication.Properties.Resources.cancel1;
-            this.cancelButton.Location = new System.Drawing.Point(226, 315);
+            this.cancelButton.Location = new System.Drawing.Point(266, 315);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(77, 30);
             this.cancelButton.TabIndex = 8;
@@ -142,10 +176,13 @@ namespace MyApplication
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(386, 354);
+            this.ClientSize = new System.Drawing.Size(426, 354);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.deleteKeyButton);
+            this.Controls.Add(this.editKeyButton);
+            this.Controls.Add(this.moveUpKeyButton);
+            this.Controls.Add(this.moveDownKeyButton);
             this.Controls.Add(this.addKeyButton);
             this.Controls.Add(this.keyTextEdit);
             this.Controls.Add(this.keysListBox);
@@ -182,6 +219,9 @@ namespace MyApplication
         private DevExpress.XtraEditors.TextEdit keyTextEdit;
         private DevExpress.XtraEditors.SimpleButton addKeyButton;
         private DevExpress.XtraEditors.SimpleButton deleteKeyButton;
+        private DevExpress.XtraEditors.SimpleButton editKeyButton;
+        private DevExpress.XtraEditors.SimpleButton moveUpKeyButton;
+        private DevExpress.XtraEditors.SimpleButton moveDownKeyButton;
         private DevExpress.XtraEditors.SimpleButton okButton;
         private DevExpress.XtraEditors.SimpleButton cancelButton;
     }

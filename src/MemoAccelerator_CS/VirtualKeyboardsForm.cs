@@ -42,7 +42,7 @@ namespace MyApplication
             {
                 keyboardsListBox.SelectedIndex = 0;
             }
-            showKeys();
+            showKeys(0);
         }
 
         private int selectedKeyboardId()
@@ -51,7 +51,8 @@ namespace MyApplication
             return item == null ? 0 : item.Id;
         }
 
-        private void showKeys()
+        // the keys in ID order, their order on the text element's popup keyboard
+        private void showKeys(int locateId)
         {
             keysListBox.Items.Clear();
             int keyboardId = selectedKeyboardId();
@@ -63,14 +64,19 @@ namespace MyApplication
             {
                 while (reader.Read())
                 {
-                    keysListBox.Items.Add(new IDListItem(reader.GetInt32(reader.GetOrdinal("ID")), reader.GetString(reader.GetOrdinal("VIRTUALKEY"))));
+                    IDListItem key = new IDListItem(reader.GetInt32(reader.GetOrdinal("ID")), reader.GetString(reader.GetOrdinal("VIRTUALKEY")));
+                    keysListBox.Items.Add(key);
+                    if (key.Id == locateId)
+                    {
+                        keysListBox.SelectedItem = key;
+                    }
                 }
             }
         }
 
         private void keyboardsListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            showKeys();
+            showKeys(0);
         }
 
         private void addKeyboardButton_Click(object sender, EventArgs e)
@@ -121,13 +127,57 @@ namespace MyApplication
         private void addKeyButton_Click(object sender, EventArgs e)
         {
             int keyboardId = selectedKeyboardId();
-            if (keyboardId == 0 || keyTextEdit.Text.Length == 0)
+            if (keyboardId == 0 || keyTextEdit.Text.Length != 1)
             {
                 return;
             }
             MemoBase.ExecuteNonQuery("INSERT INTO PSVIRTUALKEYS(VIRTUALKEYBOARDID,VIRTUALKEY) VALUES('" + keyboardId + "','" + keyTextEdit.Text.Replace("'", "''") + "')");
             keyTextEdit.Text = "";
-            showKeys();
+            showKeys(0);
+        }
+
+        private void keysListBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            IDListItem key = keysListBox.SelectedItem as IDListItem;
+            if (key != null)
+            {
+                keyTextEdit.Text = key.Text;
+            }
+        }
+
+        private void editKeyButton_Click(object sender, EventArgs e)
+        {
+            IDListItem key = keysListBox.SelectedItem as IDListItem;
+            if (key != null && keyTextEdit.Text.Length == 1)
+            {
+                MemoBase.ExecuteNonQuery("UPDATE PSVIRTUALKEYS SET VIRTUALKEY='" + keyTextEdit.Text.Replace("'", "''") + "' WHERE ID='" + key.Id + "'");
+                showKeys(key.Id);
+            }
+        }
+
+        // moving a key swaps its character with its neighbour's, so the ID order gives the new order
+        private void moveKey(int step)
+        {
+            int index = keysListBox.SelectedIndex;
+            if (index < 0 || index + step < 0 || index + step >= keysListBox.Items.Count)
+            {
+                return;
+            }
+            IDListItem key = (IDListItem)keysListBox.Items[index];
+            IDListItem other = (IDListItem)keysListBox.Items[index + step];
+            MemoBase.ExecuteNonQuery("UPDATE PSVIRTUALKEYS SET VIRTUALKEY='" + other.Text.Replace("'", "''") + "' WHERE ID='" + key.Id + "'");
+            MemoBase.ExecuteNonQuery("UPDATE PSVIRTUALKEYS SET VIRTUALKEY='" + key.Text.Replace("'", "''") + "' WHERE ID='" + other.Id + "'");
+            showKeys(other.Id);
+        }
+
+        private void moveUpKeyButton_Click(object sender, EventArgs e)
+        {
+            moveKey(-1);
+        }
+
+        private void moveDownKeyButton_Click(object sender, EventArgs e)
+        {
+            moveKey(1);
         }
 
         private void deleteKeyButton_Click(object sender, EventArgs e)
@@ -136,7 +186,7 @@ namespace MyApplication
             if (key != null)
             {
                 MemoBase.ExecuteNonQuery("DELETE FROM PSVIRTUALKEYS WHERE ID='" + key.Id + "'");
-                showKeys();
+                showKeys(0);
             }
         }
     }
