@@ -1,0 +1,276 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Xunit;
+
+namespace MyApplication.Tests
+{
+    // The Library menu's managers: images, sounds, notes and virtual keyboards, each driven through its own buttons.
+    public class LibraryTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "library-" + Guid.NewGuid().ToString("N"));
+
+        public LibraryTests()
+        {
+            TestStart.Once();
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        private static object Field(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null) return field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        // A user's click on the form's button (OnClick, as a click does, also for buttons that take no focus).
+        private static void Click(object owner, string button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(owner, button), new object[] { EventArgs.Empty });
+        }
+
+        // Answers Mono's file or folder dialog when it shows: types the file name, or keeps SelectedPath, and confirms.
+        private static void AnswerDialog(CommonDialog dialog, string fileName)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form form = (Form)Field(dialog, "form");
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                if (fileName != null) ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
+                ((Button)Field(dialog, dialog is FileDialog ? "openSaveButton" : "okButton")).PerformClick();
+            };
+            timer.Start();
+        }
+
+        // Presses the button of the next message box (Mono's MessageBoxForm) and keeps its text.
+        private static string[] AnswerMessageBox(string button)
+        {
+            string[] text = new string[1];
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                text[0] = (string)Field(box, "msgbox_text");
+                ((Button[])Field(box, "buttons")).First(b => b != null && b.Text.Replace("&", "") == button).PerformClick();
+            };
+            timer.Start();
+            return text;
+        }
+
+        private static int NewCourseExerciseElement(int kind)
+        {
+            int courseId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSBASES(USERID,NAME) VALUES('" + ProgramParameters.LoggedUserId + "','Library course')");
+            int exerciseId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSEXERCISES(BASEID,EXERCISENAME) VALUES('" + courseId + "','e')");
+            return MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSELEMENTS(OWNERID,ELEMENTKIND) VALUES('" + exerciseId + "','" + kind + "')");
+        }
+
+        private static int CourseOfElement(int elementId)
+        {
+            return MemoBase.ExecuteNonQueryAndGetInt("SELECT BASEID FROM PSEXERCISES WHERE ID=(SELECT OWNERID FROM PSELEMENTS WHERE ID='" + elementId + "')");
+        }
+
+        private static IDListItem Selected(ImageListBoxControl list)
+        {
+            return (IDListItem)((ImageListBoxItem)list.SelectedItem).Value;
+        }
+
+        [Fact]
+        public void ImageIsImportedPreviewedRenamedSavedAndPickedForItsCourse()
+        {
+            string name = "img" + Guid.NewGuid().ToString("N");
+            using (Bitmap bitmap = new Bitmap(40, 30)) bitmap.Save(Path.Combine(folder, name + ".png"), ImageFormat.Png);
+            using (ImageManagerForm form = new ImageManagerForm())
+            {
+                form.HideCancelButton();
+                form.Init(0, 0);
+                form.Show();
+                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), Path.Combine(folder, name + ".png"));
+                Click(form, "btnImport");
+                int imageId = Selected(form.imageListBox).Id;
+                Assert.Equal(name, MemoBase.ExecuteNonQueryAndGetString("SELECT IMAGENAME FROM PSIMAGES WHERE ID='" + imageId + "'"));
+                Assert.Equal(new Size(40, 30), ((PictureBox)Field(form, "previewPictureBox")).Image.Size);
+
+                TestStart.Answer<ShowImageForm>(show => { Assert.Equal(new Size(40, 30), ((PictureBox)Field(show, "imagePictureBox")).Size); show.Close(); });
+                Click(form, "previewPictureBox");
+                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = name + "-renamed"; Click(change, "okButton"); });
+                Click(form, "btnChangeName");
+                Assert.Equal(name + "-renamed", Selected(form.imageListBox).Text);
+                AnswerMessageBox("Yes");
+                ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = folder;
+                AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
+                Click(form, "saveButton");
+                Assert.True(File.Exists(Path.Combine(folder, name + "-renamed.png")));
+
+                int elementId = NewCourseExerciseElement(8);
+                MemoBase.ExecuteNonQuery("INSERT INTO PSIMAGEELEMENTS(OWNERID,IMAGEID) VALUES('" + elementId + "','" + imageId + "')");
+                using (ImageManagerForm picker = new ImageManagerForm())
+                {
+                    picker.Init(CourseOfElement(elementId), imageId);
+                    picker.Show();
+                    Assert.Equal(new[] { imageId }, picker.imageListBox.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Id));
+                    Click(picker, "okButton");
+                    Assert.Equal(DialogResult.OK, picker.DialogResult);
+                    Assert.Equal(imageId, Selected(picker.imageListBox).Id);
+                }
+            }
+        }
+
+        [Fact]
+        public void SoundIsImportedPlayedSavedAndItsDeletionLeavesItsElementEmpty()
+        {
+            if (ProgramParameters.myPlayer == null)
+            {
+                ProgramParameters.WindowsMediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
+                ProgramParameters.myPlayer = new MyPlayer();
+            }
+            string name = "snd" + Guid.NewGuid().ToString("N");
+            byte[] wav = { 82, 73, 70, 70, 40, 0, 0, 0, 87, 65, 86, 69, 102, 109, 116, 32, 16, 0, 0, 0, 1, 0, 1, 0, 64, 31, 0, 0, 64, 31, 0, 0, 1, 0, 8, 0, 100, 97, 116, 97, 4, 0, 0, 0, 128, 200, 128, 56 };
+            File.WriteAllBytes(Path.Combine(folder, name + ".wav"), wav);
+            using (SoundManagerForm form = new SoundManagerForm())
+            {
+                form.HideCancelButton();
+                form.Init(0, 0);
+                form.Show();
+                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), Path.Combine(folder, name + ".wav"));
+                Click(form, "importButton");
+                int soundId = Selected(form.soundListBox).Id;
+                Assert.Equal(name, Selected(form.soundListBox).Text);
+                Click(form, "playButton");
+                Assert.Equal(wav, File.ReadAllBytes(ProgramParameters.WindowsMediaPlayer.URL));
+                Directory.CreateDirectory(Path.Combine(folder, "out"));
+                ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = Path.Combine(folder, "out");
+                AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
+                Click(form, "saveButton");
+                Assert.Equal(wav, File.ReadAllBytes(Path.Combine(folder, "out", name + ".wav")));
+
+                int elementId = NewCourseExerciseElement(9);
+                int playId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSPLAYELEMENTS(OWNERID,SOUNDID) VALUES('" + elementId + "','" + soundId + "')");
+                form.Init(CourseOfElement(elementId), soundId);
+                Assert.Equal(2, ((ImageListBoxItem)form.soundListBox.SelectedItem).ImageIndex);
+                string[] question = AnswerMessageBox("Yes");
+                Click(form, "deleteButton");
+                Assert.Contains("used in exercises", question[0]);
+                Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSSOUNDS WHERE ID='" + soundId + "'"));
+                Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT SOUNDID FROM PSPLAYELEMENTS WHERE ID='" + playId + "'"));
+                Assert.True(form.RefreshExercises);
+            }
+        }
+
+        [Fact]
+        public void NoteIsAddedWithItsColourExportedImportedAndPickedForAnInfoElement()
+        {
+            string name = "note" + Guid.NewGuid().ToString("N");
+            using (NoteManagerForm form = new NoteManagerForm())
+            {
+                form.Init(0, 0);
+                form.Show();
+                TestStart.Answer<NoteElementForm>(note =>
+                {
+                    note.noteNameTextEdit.Text = name;
+                    note.extendedRichTextBox.Text = "Paris is the capital of France.";
+                    note.extendedRichTextBox.BackColor = Color.LightBlue;
+                    Click(note, "okButton");
+                });
+                Click(form, "simpleButton1");
+                int noteId = Selected(form.noteListBox).Id;
+                Assert.Equal(name, Selected(form.noteListBox).Text);
+                Assert.Equal(Color.LightBlue.ToArgb(), MemoBase.ExecuteNonQueryAndGetInt("SELECT BACKGROUNDCOLOR FROM PSNOTES WHERE ID='" + noteId + "'"));
+
+                string path = Path.Combine(folder, name + ".txt");
+                AnswerDialog((CommonDialog)Field(form, "saveFileDialog"), path);
+                Click(form, "saveButton");
+                Assert.Equal("Paris is the capital of France.", File.ReadAllText(path).Trim());
+                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), path);
+                TestStart.Answer<NoteElementForm>(note => { note.noteNameTextEdit.Text = name + "-copy"; Click(note, "okButton"); });
+                Click(form, "btnImport");
+                Assert.Equal(name + "-copy", Selected(form.noteListBox).Text);
+                Assert.Contains("Paris is the capital of France.", System.Text.Encoding.UTF8.GetString(MemoBase.LoadPicture("PSNOTES", Selected(form.noteListBox).Id, "NOTEDATA")));
+            }
+
+            int elementId = NewCourseExerciseElement(11);
+            int noteOfCourse = MemoBase.ExecuteNonQueryAndGetInt("SELECT ID FROM PSNOTES WHERE NOTENAME='" + name + "'");
+            MemoBase.ExecuteNonQuery("INSERT INTO PSINFOELEMENTS(OWNERID,NOTEID) VALUES('" + elementId + "','" + noteOfCourse + "')");
+            using (NoteManagerForm picker = new NoteManagerForm())
+            {
+                picker.Init(CourseOfElement(elementId), noteOfCourse);
+                picker.Show();
+                Assert.Equal(new[] { name }, picker.noteListBox.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Text));
+                Click(picker, "okButton");
+                Assert.Equal(DialogResult.OK, picker.DialogResult);
+                Assert.Equal(noteOfCourse, Selected(picker.noteListBox).Id);
+            }
+        }
+
+        [Fact]
+        public void KeyboardKeysAreAddedEditedOrderedAndShownOnTheTextElementsPopup()
+        {
+            using (VirtualKeyboardsForm form = new VirtualKeyboardsForm())
+            {
+                form.HideCancelButton();
+                form.Show();
+                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = "Deutsch"; Click(change, "okButton"); });
+                Click(form, "addKeyboardButton");
+                ListBoxControl keyboards = (ListBoxControl)Field(form, "keyboardsListBox");
+                int keyboardId = ((IDListItem)keyboards.SelectedItem).Id;
+                Assert.Equal("Deutsch", MemoBase.ExecuteNonQueryAndGetString("SELECT NAME FROM PSVIRTUALKEYBOARDS WHERE ID='" + keyboardId + "'"));
+                TextEdit key = (TextEdit)Field(form, "keyTextEdit");
+                ListBoxControl keys = (ListBoxControl)Field(form, "keysListBox");
+                foreach (string character in new[] { "a", "o", "u", "ss" })
+                {
+                    key.Text = character;
+                    Click(form, "addKeyButton");
+                }
+                keys.SelectedIndex = 2;
+                Click(form, "moveUpKeyButton");
+                keys.SelectedIndex = 0;
+                key.Text = "ä";
+                Click(form, "editKeyButton");
+                Assert.Equal(new[] { "ä", "u", "o" }, keys.Items.Cast<IDListItem>().Select(i => i.Text));
+
+                TextElement textElement = new TextElement();
+                textElement.textElementProperties.VirtualKeyboardId = keyboardId;
+                Assert.Equal(new[] { "ä", "u", "o" }, textElement.flowLayoutPanel.Controls.Cast<Control>().Select(c => c.Text));
+            }
+        }
+
+        [Fact]
+        public void EmptyNameIsRefusedAndTheNameDialogTakesAnotherOne()
+        {
+            int keyboards = MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSVIRTUALKEYBOARDS");
+            string[] message = null;
+            using (VirtualKeyboardsForm form = new VirtualKeyboardsForm())
+            {
+                form.Show();
+                TestStart.Answer<ChangeNameForm>(change =>
+                {
+                    change.teName.Text = " ";
+                    message = AnswerMessageBox("OK");
+                    Click(change, "okButton");
+                    TestStart.Answer<ChangeNameForm>(again => { again.teName.Text = "Typed again"; Click(again, "okButton"); });
+                });
+                Click(form, "addKeyboardButton");
+            }
+            Assert.Contains("cannot be empty", message[0]);
+            Assert.Equal(keyboards + 1, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSVIRTUALKEYBOARDS"));
+            Assert.Equal("Typed again", MemoBase.ExecuteNonQueryAndGetString("SELECT NAME FROM PSVIRTUALKEYBOARDS ORDER BY ID DESC LIMIT 1"));
+        }
+    }
+}
