@@ -75,16 +75,40 @@ namespace MyApplication.Tests
             return text;
         }
 
-        private static int NewCourseExerciseElement(int kind)
+        // A new course with one exercise whose element of the given kind uses the item; returns the course.
+        private static int CourseUsing(int kind, string elementTable, string itemColumn, int itemId)
         {
             int courseId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSBASES(USERID,NAME) VALUES('" + ProgramParameters.LoggedUserId + "','Library course')");
             int exerciseId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSEXERCISES(BASEID,EXERCISENAME) VALUES('" + courseId + "','e')");
-            return MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSELEMENTS(OWNERID,ELEMENTKIND) VALUES('" + exerciseId + "','" + kind + "')");
+            int elementId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSELEMENTS(OWNERID,ELEMENTKIND) VALUES('" + exerciseId + "','" + kind + "')");
+            MemoBase.ExecuteNonQuery("INSERT INTO " + elementTable + "(OWNERID," + itemColumn + ") VALUES('" + elementId + "','" + itemId + "')");
+            return courseId;
         }
 
-        private static int CourseOfElement(int elementId)
+        // A manager opened as an element's picker on a course lists what the course uses, and its OK returns the chosen item.
+        private static void AssertPicks(Form picker, ImageListBoxControl list, int itemId)
         {
-            return MemoBase.ExecuteNonQueryAndGetInt("SELECT BASEID FROM PSEXERCISES WHERE ID=(SELECT OWNERID FROM PSELEMENTS WHERE ID='" + elementId + "')");
+            picker.Show();
+            Assert.Equal(new[] { itemId }, list.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Id));
+            Click(picker, "okButton");
+            Assert.Equal(DialogResult.OK, picker.DialogResult);
+            Assert.Equal(itemId, Selected(list).Id);
+        }
+
+        // Imports the file through the manager's import button and its file dialog; returns the new item, selected.
+        private static int Import(Form form, string importButton, ImageListBoxControl list, string path)
+        {
+            AnswerDialog((CommonDialog)Field(form, "openFileDialog"), path);
+            Click(form, importButton);
+            return Selected(list).Id;
+        }
+
+        // Saves the selected items through the save button, choosing the folder in its folder dialog.
+        private static void SaveTo(Form form, string path)
+        {
+            ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = path;
+            AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
+            Click(form, "saveButton");
         }
 
         private static IDListItem Selected(ImageListBoxControl list)
@@ -102,9 +126,7 @@ namespace MyApplication.Tests
                 form.HideCancelButton();
                 form.Init(0, 0);
                 form.Show();
-                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), Path.Combine(folder, name + ".png"));
-                Click(form, "btnImport");
-                int imageId = Selected(form.imageListBox).Id;
+                int imageId = Import(form, "btnImport", form.imageListBox, Path.Combine(folder, name + ".png"));
                 Assert.Equal(name, MemoBase.ExecuteNonQueryAndGetString("SELECT IMAGENAME FROM PSIMAGES WHERE ID='" + imageId + "'"));
                 Assert.Equal(new Size(40, 30), ((PictureBox)Field(form, "previewPictureBox")).Image.Size);
 
@@ -114,21 +136,13 @@ namespace MyApplication.Tests
                 Click(form, "btnChangeName");
                 Assert.Equal(name + "-renamed", Selected(form.imageListBox).Text);
                 AnswerMessageBox("Yes");
-                ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = folder;
-                AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
-                Click(form, "saveButton");
+                SaveTo(form, folder);
                 Assert.True(File.Exists(Path.Combine(folder, name + "-renamed.png")));
 
-                int elementId = NewCourseExerciseElement(8);
-                MemoBase.ExecuteNonQuery("INSERT INTO PSIMAGEELEMENTS(OWNERID,IMAGEID) VALUES('" + elementId + "','" + imageId + "')");
                 using (ImageManagerForm picker = new ImageManagerForm())
                 {
-                    picker.Init(CourseOfElement(elementId), imageId);
-                    picker.Show();
-                    Assert.Equal(new[] { imageId }, picker.imageListBox.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Id));
-                    Click(picker, "okButton");
-                    Assert.Equal(DialogResult.OK, picker.DialogResult);
-                    Assert.Equal(imageId, Selected(picker.imageListBox).Id);
+                    picker.Init(CourseUsing(8, "PSIMAGEELEMENTS", "IMAGEID", imageId), imageId);
+                    AssertPicks(picker, picker.imageListBox, imageId);
                 }
             }
         }
@@ -149,21 +163,15 @@ namespace MyApplication.Tests
                 form.HideCancelButton();
                 form.Init(0, 0);
                 form.Show();
-                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), Path.Combine(folder, name + ".wav"));
-                Click(form, "importButton");
-                int soundId = Selected(form.soundListBox).Id;
+                int soundId = Import(form, "importButton", form.soundListBox, Path.Combine(folder, name + ".wav"));
                 Assert.Equal(name, Selected(form.soundListBox).Text);
                 Click(form, "playButton");
                 Assert.Equal(wav, File.ReadAllBytes(ProgramParameters.WindowsMediaPlayer.URL));
-                Directory.CreateDirectory(Path.Combine(folder, "out"));
-                ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = Path.Combine(folder, "out");
-                AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
-                Click(form, "saveButton");
+                SaveTo(form, Directory.CreateDirectory(Path.Combine(folder, "out")).FullName);
                 Assert.Equal(wav, File.ReadAllBytes(Path.Combine(folder, "out", name + ".wav")));
 
-                int elementId = NewCourseExerciseElement(9);
-                int playId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSPLAYELEMENTS(OWNERID,SOUNDID) VALUES('" + elementId + "','" + soundId + "')");
-                form.Init(CourseOfElement(elementId), soundId);
+                form.Init(CourseUsing(9, "PSPLAYELEMENTS", "SOUNDID", soundId), soundId);
+                int playId = MemoBase.ExecuteNonQueryAndGetInt("SELECT MAX(ID) FROM PSPLAYELEMENTS");
                 Assert.Equal(2, ((ImageListBoxItem)form.soundListBox.SelectedItem).ImageIndex);
                 string[] question = AnswerMessageBox("Yes");
                 Click(form, "deleteButton");
@@ -205,17 +213,11 @@ namespace MyApplication.Tests
                 Assert.Contains("Paris is the capital of France.", System.Text.Encoding.UTF8.GetString(MemoBase.LoadPicture("PSNOTES", Selected(form.noteListBox).Id, "NOTEDATA")));
             }
 
-            int elementId = NewCourseExerciseElement(11);
             int noteOfCourse = MemoBase.ExecuteNonQueryAndGetInt("SELECT ID FROM PSNOTES WHERE NOTENAME='" + name + "'");
-            MemoBase.ExecuteNonQuery("INSERT INTO PSINFOELEMENTS(OWNERID,NOTEID) VALUES('" + elementId + "','" + noteOfCourse + "')");
             using (NoteManagerForm picker = new NoteManagerForm())
             {
-                picker.Init(CourseOfElement(elementId), noteOfCourse);
-                picker.Show();
-                Assert.Equal(new[] { name }, picker.noteListBox.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Text));
-                Click(picker, "okButton");
-                Assert.Equal(DialogResult.OK, picker.DialogResult);
-                Assert.Equal(noteOfCourse, Selected(picker.noteListBox).Id);
+                picker.Init(CourseUsing(11, "PSINFOELEMENTS", "NOTEID", noteOfCourse), noteOfCourse);
+                AssertPicks(picker, picker.noteListBox, noteOfCourse);
             }
         }
 
