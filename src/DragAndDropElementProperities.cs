@@ -236,7 +236,7 @@ namespace MyApplication
         private void newExtendedLabel_Click(object sender, EventArgs e)
         {
             ExtendedLabel clickedLabel = sender as ExtendedLabel;
-            if (clickedLabel.SelectedMode ==CurrentMode.AnswerMode )
+            if (clickedLabel.SelectedMode ==CurrentMode.EditMode )
             {
                 if (clickedLabel.doItAfterMouseClickOnElement != null)
                 {
