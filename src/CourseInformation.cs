@@ -20,7 +20,7 @@ namespace MyApplication
         {
             currentCourseId = courseId;
 
-            courseInformationResult.ExercisesCount = ExercisesTreeView.getCountOfExersises();
+            courseInformationResult.ExercisesCount = MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + currentCourseId + "'");
 
             string todayDateInDouble = DateTime.Now.Date.ToOADate().ToString(CultureInfo.InvariantCulture);
 

@@ -17,7 +17,7 @@ namespace MyApplication
 
         void ImprovedTreeView_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            if (blockSelectionChange)
+            if (blockSelectionChange && !AllowSelectionChange && e.Action == TreeViewAction.ByKeyboard)
             {
                 e.Cancel = true;
             }

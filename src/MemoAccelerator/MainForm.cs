@@ -528,6 +528,7 @@ namespace MyApplication
                 forceToReloadAllCoursesInformation = true;
                 forceToReloadECourseInformation = true;
                 courseInformationTabPage_VisibleChanged(null, null);
+                showMainFormBottomInformation();
             }
             form.Dispose();
         }
@@ -654,6 +655,7 @@ namespace MyApplication
                 forceToReloadAllCoursesInformation = true;
                 forceToReloadECourseInformation = true;
                 courseInformationTabPage_VisibleChanged(null, null);
+                showMainFormBottomInformation();
                 setNavigatorButtons();
             }
         }
@@ -854,6 +856,23 @@ namespace MyApplication
 
         private void printButton_Click(object sender, EventArgs e)
         {
+            PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            printPreviewDialog.Document = new System.Drawing.Printing.PrintDocument();
+            printPreviewDialog.Document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument_PrintPage);
+            printPreviewDialog.ShowDialog();
+            printPreviewDialog.Dispose();
+        }
+
+        // draws the shown exercise on the page; the elements hide their marks while PrintingMode is true
+        internal void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ProgramParameters.PrintingMode = true;
+            using (Bitmap bitmap = new Bitmap(workSpaceScrollableControl.Width, workSpaceScrollableControl.Height))
+            {
+                workSpaceScrollableControl.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                e.Graphics.DrawImage(bitmap, e.MarginBounds.Location);
+            }
+            ProgramParameters.PrintingMode = false;
         }
 
         private void MainForm_HelpRequested(object sender, HelpEventArgs hlpevent)

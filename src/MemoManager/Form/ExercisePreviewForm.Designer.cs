@@ -21,6 +21,7 @@ namespace MyApplication
             this.bottomPanel = new System.Windows.Forms.Panel();
             this.nameLabel = new DevExpress.XtraEditors.LabelControl();
             this.closeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.answerButton = new DevExpress.XtraEditors.SimpleButton();
             this.bottomPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -37,6 +38,7 @@ namespace MyApplication
             // 
             this.bottomPanel.Controls.Add(this.nameLabel);
             this.bottomPanel.Controls.Add(this.closeButton);
+            this.bottomPanel.Controls.Add(this.answerButton);
             this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bottomPanel.Location = new System.Drawing.Point(0, 560);
             this.bottomPanel.Name = "bottomPanel";
@@ -59,6 +61,16 @@ namespace MyApplication
             this.closeButton.Size = new System.Drawing.Size(77, 30);
             this.closeButton.TabIndex = 0;
             this.closeButton.Text = "Close";
+            // 
+            // answerButton
+            // 
+            this.answerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.answerButton.Location = new System.Drawing.Point(632, 5);
+            this.answerButton.Name = "answerButton";
+            this.answerButton.Size = new System.Drawing.Size(77, 30);
+            this.answerButton.TabIndex = 1;
+            this.answerButton.Text = "Answer";
+            this.answerButton.Click += new System.EventHandler(this.answerButton_Click);
             // 
             // ExercisePreviewForm
             // 
@@ -84,5 +96,6 @@ namespace MyApplication
         private System.Windows.Forms.Panel bottomPanel;
         private DevExpress.XtraEditors.LabelControl nameLabel;
         private DevExpress.XtraEditors.SimpleButton closeButton;
+        internal DevExpress.XtraEditors.SimpleButton answerButton;
     }
 }

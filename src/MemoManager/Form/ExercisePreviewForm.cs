@@ -1,8 +1,10 @@
+using System;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace MyApplication
 {
-    // Shows an exercise (or a template) that the caller has drawn into workSpaceScrollableControl.
+    // Shows an exercise (or a template) that the caller has drawn into workSpaceScrollableControl in query mode; Answer shows its answer.
     public partial class ExercisePreviewForm : XtraForm
     {
         public ExercisePreviewForm()
@@ -14,6 +16,18 @@ namespace MyApplication
         {
             Text = "Preview: " + exerciseName;
             nameLabel.Text = exerciseName + (onlyPresentation ? "  (presentation)" : "");
+        }
+
+        private void answerButton_Click(object sender, EventArgs e)
+        {
+            foreach (Control control in workSpaceScrollableControl.Controls)
+            {
+                Ichangable ichangable = control as Ichangable;
+                if (ichangable != null)
+                {
+                    ichangable.setAnswerMode();
+                }
+            }
         }
     }
 }
