@@ -867,12 +867,25 @@ namespace MyApplication
         internal void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             ProgramParameters.PrintingMode = true;
-            using (Bitmap bitmap = new Bitmap(workSpaceScrollableControl.Width, workSpaceScrollableControl.Height))
-            {
-                workSpaceScrollableControl.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
-                e.Graphics.DrawImage(bitmap, e.MarginBounds.Location);
-            }
+            printControl(workSpaceScrollableControl, e.Graphics, e.MarginBounds.Location);
             ProgramParameters.PrintingMode = false;
+        }
+
+        // draws a control, then its visible children over it (Mono's DrawToBitmap leaves the children out)
+        private static void printControl(Control control, Graphics graphics, Point location)
+        {
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                graphics.DrawImage(bitmap, location);
+            }
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                if (control.Controls[i].Visible)
+                {
+                    printControl(control.Controls[i], graphics, new Point(location.X + control.Controls[i].Left, location.Y + control.Controls[i].Top));
+                }
+            }
         }
 
         private void MainForm_HelpRequested(object sender, HelpEventArgs hlpevent)
