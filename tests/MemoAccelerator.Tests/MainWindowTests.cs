@@ -246,6 +246,23 @@ namespace MyApplication.Tests
         }
 
         [Fact]
+        public void HomeShowsTheCourseChosenInTheManagerSoExercisesGoThere()
+        {
+            int homeId = Course("T7 home course", 0);
+            int managerId = Course("T7 manager course", 0);
+            ShowCourse(homeId);
+            ProgramParameters.MainFormPointer = mainForm;
+            using (ManagerForm manager = new ManagerForm())
+            {
+                manager.Show();
+                manager.initialize();
+                Field<BasesTreeView>(manager, "basesTreeView").setBase(managerId);
+            }
+            mainForm.homeTabPage_VisibleChanged(null, null);
+            Assert.Equal(managerId, ((BaseTreeNode)mainForm.coursesTreeView.SelectedNode).BaseId);
+        }
+
+        [Fact]
         public void ManagerRefusesToCopyFromACourseThatForbidsIt()
         {
             int sourceId = Course("T7 locked", (int)(CourseAttributes.Registered | CourseAttributes.EditableExercises));

@@ -52,6 +52,8 @@ namespace MyApplication
             BaseTreeNode selectedBaseTreeNode = (BaseTreeNode)e.Node;
 
             showExercises(selectedBaseTreeNode, 0);
+            // the current course changed: the main form must show it too
+            ProgramParameters.MainFormPointer.forceToReloadMainForm = true;
 
             bool courseCorrectlySelected = false;
             if (selectedBaseTreeNode != null && selectedBaseTreeNode.SelectedImageIndex == (int)ShowingImages.Base)
