@@ -55,8 +55,7 @@ namespace MyApplication.Tests
 
             Exercise(courseId, "T7 gone", 1);
             mainForm.coursesTreeView.SelectedNode = courseNode;
-            AnswerMessageBox(DialogResult.Yes);
-            Call(mainForm, "removeFolderBaseButton_Click", null, null);
+            Confirm(mainForm, "removeFolderBaseButton_Click");
             Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSBASES WHERE ID='" + courseId + "'"));
             Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + courseId + "'"));
         }
@@ -134,8 +133,7 @@ namespace MyApplication.Tests
             Assert.Equal(((IDTreeNode)one).Id, Int("SELECT PARENTID FROM PSEXERCISES WHERE ID='" + ((IDTreeNode)three).Id + "'"));
 
             index.SelectedNode = index.Nodes[1];
-            AnswerMessageBox(DialogResult.Yes);
-            Call(mainForm, "removeExerciseButton_Click", null, null);
+            Confirm(mainForm, "removeExerciseButton_Click");
             Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE EXERCISENAME='T7 two' AND BASEID='" + courseId + "'"));
             Assert.Equal(2, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + courseId + "'"));
         }
@@ -206,12 +204,8 @@ namespace MyApplication.Tests
             workSpace.Controls.Add(new LabelElement(Color.White));
             DisplayExerciseClass.saveExerciseFromScrollableControl(workSpace, exerciseId);
 
-            using (ManagerForm manager = new ManagerForm())
+            using (ManagerForm manager = OpenManager(sourceId))
             {
-                manager.Show();
-                manager.initialize();
-                TreeView courses = Field<TreeView>(manager, "coursesTreeView");
-                Field<BasesTreeView>(manager, "basesTreeView").setBase(sourceId);
                 TreeView index = Field<TreeView>(manager, "indexTreeView");
 
                 Answer<ExercisePreviewForm>(form =>
@@ -224,22 +218,19 @@ namespace MyApplication.Tests
                 });
                 Call(manager, "previewButton_Click", null, null);
 
-                Call(manager, "selectAllButton_Click", null, null);
                 Answer<ManagerCopyElementsForm>(form =>
                 {
                     form.clearLearningParametersCheckEdit.Checked = false;
                     form.DialogResult = DialogResult.OK;
                 });
-                Call(manager, "coursesTreeView_DragDrop", null, DropOn(courses, Node(courses.Nodes[0], targetId), index.Nodes[0], 5));
+                DropAllOn(manager, targetId);
                 Assert.Equal(3, Int("SELECT STAGE FROM PSEXERCISES WHERE BASEID='" + targetId + "' AND EXERCISENAME='T7 managed'"));
                 Assert.Equal(1, Int("SELECT COUNT(ID) FROM PSELEMENTS WHERE OWNERID=(SELECT ID FROM PSEXERCISES WHERE BASEID='" + targetId + "')"));
 
-                AnswerMessageBox(DialogResult.Yes);
-                Call(manager, "clearLearningProgressButton_Click", null, null);
+                Confirm(manager, "clearLearningProgressButton_Click");
                 Assert.Equal(0, Int("SELECT STAGE+REPETITIONS FROM PSEXERCISES WHERE ID='" + exerciseId + "'"));
 
-                AnswerMessageBox(DialogResult.Yes);
-                Call(manager, "btnDelete_Click", null, null);
+                Confirm(manager, "btnDelete_Click");
                 Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + sourceId + "'"));
                 Assert.Empty(index.Nodes);
             }
@@ -252,12 +243,7 @@ namespace MyApplication.Tests
             int managerId = Course("T7 manager course", 0);
             ShowCourse(homeId);
             ProgramParameters.MainFormPointer = mainForm;
-            using (ManagerForm manager = new ManagerForm())
-            {
-                manager.Show();
-                manager.initialize();
-                Field<BasesTreeView>(manager, "basesTreeView").setBase(managerId);
-            }
+            OpenManager(managerId).Dispose();
             mainForm.homeTabPage_VisibleChanged(null, null);
             Assert.Equal(managerId, ((BaseTreeNode)mainForm.coursesTreeView.SelectedNode).BaseId);
         }
@@ -268,16 +254,10 @@ namespace MyApplication.Tests
             int sourceId = Course("T7 locked", (int)(CourseAttributes.Registered | CourseAttributes.EditableExercises));
             int targetId = Course("T7 locked target", 0);
             Exercise(sourceId, "T7 kept", 1);
-            using (ManagerForm manager = new ManagerForm())
+            using (ManagerForm manager = OpenManager(sourceId))
             {
-                manager.Show();
-                manager.initialize();
-                TreeView courses = Field<TreeView>(manager, "coursesTreeView");
-                Field<BasesTreeView>(manager, "basesTreeView").setBase(sourceId);
-                TreeView index = Field<TreeView>(manager, "indexTreeView");
-                Call(manager, "selectAllButton_Click", null, null);
                 AnswerMessageBox(DialogResult.OK);
-                Call(manager, "coursesTreeView_DragDrop", null, DropOn(courses, Node(courses.Nodes[0], targetId), index.Nodes[0], 5));
+                DropAllOn(manager, targetId);
             }
             Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + targetId + "'"));
         }
@@ -329,6 +309,29 @@ namespace MyApplication.Tests
                 OnBeforeSelect(e);
                 return e.Cancel;
             }
+        }
+
+        private static ManagerForm OpenManager(int courseId)
+        {
+            ManagerForm manager = new ManagerForm();
+            manager.Show();
+            manager.initialize();
+            Field<BasesTreeView>(manager, "basesTreeView").setBase(courseId);
+            return manager;
+        }
+
+        // Checks all the manager's exercises and drops them on the course targetId.
+        private static void DropAllOn(ManagerForm manager, int targetId)
+        {
+            TreeView courses = Field<TreeView>(manager, "coursesTreeView");
+            Call(manager, "selectAllButton_Click", null, null);
+            Call(manager, "coursesTreeView_DragDrop", null, DropOn(courses, Node(courses.Nodes[0], targetId), Field<TreeView>(manager, "indexTreeView").Nodes[0], 5));
+        }
+
+        private static void Confirm(object owner, string handler)
+        {
+            AnswerMessageBox(DialogResult.Yes);
+            Call(owner, handler, null, null);
         }
 
         private static void ShowCourse(int courseId)
