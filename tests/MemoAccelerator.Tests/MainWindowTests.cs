@@ -80,6 +80,7 @@ namespace MyApplication.Tests
         public void HomePanelsAndStatusBarShowTheSelectedCourseAndExercise()
         {
             int courseId = Course("T7 panels", 0);
+            MemoBase.ExecuteNonQuery("UPDATE PSBASES SET ACTIVE='1' WHERE ID='" + courseId + "'");
             Exercise(courseId, "T7 first", 1);
             Exercise(courseId, "T7 second", 2);
             ShowCourse(courseId);
@@ -90,6 +91,8 @@ namespace MyApplication.Tests
 
             mainForm.coursesTreeView.SelectedNode = mainForm.coursesTreeView.Nodes[0];
             Assert.Equal("Selected folder:", mainForm.toolStripLabel1.Text);
+            Assert.Equal(Int("SELECT COUNT(ID) FROM PSBASES WHERE ACTIVE='1' AND USERID='" + ProgramParameters.LoggedUserId + "'").ToString(),
+                Field<Label>(mainForm, "allCursesInformationActiveCoursesLabel").Text);
             Assert.Equal("", mainForm.toolStripLabel4.Text);
         }
 
