@@ -25,6 +25,7 @@ namespace MyApplication.Tests
                 mainForm = new MainForm();
                 mainForm.Show();
             }
+            ProgramParameters.MainFormPointer = mainForm;
         }
 
         [Fact]
@@ -245,7 +246,6 @@ namespace MyApplication.Tests
             int homeId = Course("T7 home course", 0);
             int managerId = Course("T7 manager course", 0);
             ShowCourse(homeId);
-            ProgramParameters.MainFormPointer = mainForm;
             OpenManager(managerId).Dispose();
             mainForm.homeTabPage_VisibleChanged(null, null);
             Assert.Equal(managerId, ((BaseTreeNode)mainForm.coursesTreeView.SelectedNode).BaseId);
