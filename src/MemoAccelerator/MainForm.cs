@@ -530,6 +530,7 @@ namespace MyApplication
                 forceToReloadAllCoursesInformation = true;
                 forceToReloadECourseInformation = true;
                 courseInformationTabPage_VisibleChanged(null, null);
+                showMainFormBottomInformation();
             }
             form.Dispose();
         }
@@ -656,6 +657,7 @@ namespace MyApplication
                 forceToReloadAllCoursesInformation = true;
                 forceToReloadECourseInformation = true;
                 courseInformationTabPage_VisibleChanged(null, null);
+                showMainFormBottomInformation();
                 setNavigatorButtons();
             }
         }
@@ -856,6 +858,36 @@ namespace MyApplication
 
         private void printButton_Click(object sender, EventArgs e)
         {
+            PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            printPreviewDialog.Document = new System.Drawing.Printing.PrintDocument();
+            printPreviewDialog.Document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(printDocument_PrintPage);
+            printPreviewDialog.ShowDialog();
+            printPreviewDialog.Dispose();
+        }
+
+        // draws the shown exercise on the page; the elements hide their marks while PrintingMode is true
+        internal void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ProgramParameters.PrintingMode = true;
+            printControl(workSpaceScrollableControl, e.Graphics, e.MarginBounds.Location);
+            ProgramParameters.PrintingMode = false;
+        }
+
+        // draws a control, then its visible children over it (Mono's DrawToBitmap leaves the children out)
+        private static void printControl(Control control, Graphics graphics, Point location)
+        {
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                graphics.DrawImage(bitmap, location);
+            }
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                if (control.Controls[i].Visible)
+                {
+                    printControl(control.Controls[i], graphics, new Point(location.X + control.Controls[i].Left, location.Y + control.Controls[i].Top));
+                }
+            }
         }
 
         private void MainForm_HelpRequested(object sender, HelpEventArgs hlpevent)
