@@ -12,12 +12,10 @@ namespace MyApplication
     public class WaitForm : XtraForm
     {
         internal Label messageLabel;
-        private Timer closeTimer;
 
         public WaitForm()
         {
             this.messageLabel = new Label();
-            this.closeTimer = new Timer();
             this.SuspendLayout();
             // 
             // messageLabel
@@ -25,11 +23,6 @@ namespace MyApplication
             this.messageLabel.Dock = DockStyle.Fill;
             this.messageLabel.Name = "messageLabel";
             this.messageLabel.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // closeTimer
-            // 
-            this.closeTimer.Interval = 100;
-            this.closeTimer.Tick += new EventHandler(closeTimer_Tick);
             // 
             // WaitForm
             // 
@@ -46,35 +39,21 @@ namespace MyApplication
         }
 
         /// <summary>
-        /// Starts watching ProgramParameters.ShowWaitingForm.
+        /// Nothing to start: the form watches ProgramParameters.ShowWaitingForm once it is shown.
         /// </summary>
         internal void Init()
         {
-            closeTimer.Start();
         }
 
         private void WaitForm_Shown(object sender, EventArgs e)
         {
-            // the handle exists now, so ShowWaitingIndicator may BeginInvoke on this form
+            // Drawn once, then this thread reads no window events until the work is done: Mono's X11 driver shares
+            // one event queue between threads, and a read here could take the events a scroll on the program's
+            // thread waits for. The handle exists now, so ShowWaitingIndicator may BeginInvoke on this form.
+            Refresh();
             MyUtilities.waitFormInitialized = true;
-        }
-
-        private void closeTimer_Tick(object sender, EventArgs e)
-        {
-            if (!ProgramParameters.ShowWaitingForm)
-            {
-                closeTimer.Stop();
-                this.Close();
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                closeTimer.Dispose();
-            }
-            base.Dispose(disposing);
+            while (ProgramParameters.ShowWaitingForm) System.Threading.Thread.Sleep(50);
+            Close();
         }
     }
 }
