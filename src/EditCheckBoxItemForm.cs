@@ -27,6 +27,11 @@ namespace MyApplication
             if (kind == EditCheckBoxItemKind.RadioButton)
             {
                 correctCheckEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+                correctCheckEdit.Properties.Caption = "The correct answer (only one)";
+            }
+            else
+            {
+                correctCheckEdit.Properties.Caption = "A correct answer (several allowed)";
             }
             correctCheckEdit.Checked = answerIsCorrect;
             valueTextEdit.Text = value;

@@ -284,7 +284,7 @@ namespace MyApplication
         private void newExtendedCheckEdit_Click(object sender, EventArgs e)
         {
             ExtendedCheckEdit cEdit = sender as ExtendedCheckEdit;
-            if ((cEdit.SelectedMode == CurrentMode.QueryMode) && ( cEdit.doItAfterMouseClickOnElement != null)) 
+            if ((cEdit.SelectedMode == CurrentMode.EditMode) && ( cEdit.doItAfterMouseClickOnElement != null)) 
             {
                cEdit.doItAfterMouseClickOnElement( cEdit.ParentCheckBoxGroupElement );
             }

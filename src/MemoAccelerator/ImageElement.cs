@@ -155,7 +155,7 @@ namespace MyApplication
         {
             this.Visible = true;
             doItAfterMouseClickOnElement = mouseClickOnElement;
-            if (SelectedMode == CurrentMode.QueryMode)
+            if (SelectedMode == CurrentMode.EditMode)
             {
                 return;
             }

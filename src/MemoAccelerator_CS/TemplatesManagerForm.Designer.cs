@@ -22,6 +22,7 @@ namespace MyApplication
             this.previewButton = new DevExpress.XtraEditors.SimpleButton();
             this.renameButton = new DevExpress.XtraEditors.SimpleButton();
             this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
+            this.editButton = new DevExpress.XtraEditors.SimpleButton();
             this.okButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.templatesListBox)).BeginInit();
@@ -77,6 +78,17 @@ namespace MyApplication
             this.deleteButton.ToolTip = "Remove the selected template.";
             this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
             // 
+            // editButton
+            // 
+            this.editButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.editButton.Image = global::MyApplication.Properties.Resources.pencil;
+            this.editButton.Location = new System.Drawing.Point(123, 293);
+            this.editButton.Name = "editButton";
+            this.editButton.Size = new System.Drawing.Size(34, 30);
+            this.editButton.TabIndex = 4;
+            this.editButton.ToolTip = "Edit the selected template in the template editor.";
+            this.editButton.Click += new System.EventHandler(this.editButton_Click);
+            // 
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -107,6 +119,7 @@ namespace MyApplication
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.deleteButton);
+            this.Controls.Add(this.editButton);
             this.Controls.Add(this.renameButton);
             this.Controls.Add(this.previewButton);
             this.Controls.Add(this.templatesListBox);
@@ -129,6 +142,7 @@ namespace MyApplication
         private DevExpress.XtraEditors.SimpleButton previewButton;
         private DevExpress.XtraEditors.SimpleButton renameButton;
         private DevExpress.XtraEditors.SimpleButton deleteButton;
+        private DevExpress.XtraEditors.SimpleButton editButton;
         private DevExpress.XtraEditors.SimpleButton okButton;
         private DevExpress.XtraEditors.SimpleButton cancelButton;
     }

@@ -97,6 +97,39 @@ namespace MyApplication
             }
         }
 
+        // Opens the selected template in ItemEditorForm's template mode and saves its name, exercise properties and elements.
+        private void editButton_Click(object sender, EventArgs e)
+        {
+            int templateId = selectedTemplateId();
+            if (templateId == 0)
+            {
+                return;
+            }
+            ItemEditorForm form = new ItemEditorForm();
+            using (DbDataReader reader = MemoBase.GetDataReader("SELECT TEMPLATENAME,EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='" + templateId + "'"))
+            {
+                if (reader.Read())
+                {
+                    form.templateNameTextBox.Text = reader.GetString(reader.GetOrdinal("TEMPLATENAME"));
+                    form.backgroundWindow.Name = reader.GetString(reader.GetOrdinal("EXERCISENAME"));
+                    form.backgroundWindow.BackgroundColor = Color.FromArgb(reader.GetInt32(reader.GetOrdinal("BACKGROUNDCOLOR")));
+                    form.backgroundWindow.OnlyPresentation = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PRESENTATION")));
+                }
+            }
+            DisplayExerciseClass.displayExercise(form.workSpaceScrollableControl, -templateId, CurrentMode.EditMode,
+                new MouseClickOnElement(form.selectElement), new DisplayExerciseClass.AddElementToComboBox(form.addElementToComboBox));
+            form.Init(EditorMode.TemplateEdtior);
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                MemoBase.ExecuteNonQuery("UPDATE PSTEMPLATES SET TEMPLATENAME='" + form.templateNameTextBox.Text.Trim().Replace("'", "''") +
+                    "',EXERCISENAME='" + form.backgroundWindow.Name.Replace("'", "''") + "',BACKGROUNDCOLOR='" + form.backgroundWindow.BackgroundColor.ToArgb() +
+                    "',PRESENTATION='" + Convert.ToInt32(form.backgroundWindow.OnlyPresentation) + "' WHERE ID='" + templateId + "'");
+                DisplayExerciseClass.saveExerciseFromScrollableControl(form.workSpaceScrollableControl, -templateId);
+                showTemplatesOnList(templateId);
+            }
+            form.Dispose();
+        }
+
         // A template's elements are the PSELEMENTS rows whose OWNERID is -ID; their element tables are cleaned by CheckIntegrityForm.
         private void deleteButton_Click(object sender, EventArgs e)
         {

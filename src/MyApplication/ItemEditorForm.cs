@@ -1079,6 +1079,7 @@ namespace MyApplication
 		{
 			TemplatesManagerForm	templatesManagerForm	=	new	TemplatesManagerForm();
 			templatesManagerForm.ShowDialog();
+			this.readTemplatesToComboBox(ProgramParameters.EditorFormTemplateDefaultId);
 		}
 		
 		private void copyElementButton_Click(object sender, EventArgs e)

@@ -119,6 +119,22 @@ namespace DevExpress.XtraEditors
         public new int ImageIndex { get { return imageIndex; } set { imageIndex = value; UpdateImage(); } }
         public ImageLocation ImageLocation { get { return imageLocation; } set { imageLocation = value; ApplyImageLocation(); } }
 
+        // Windows Forms sets the form's DialogResult before Click, so a handler that finds an input wrong sets it back to
+        // None and the modal form stays open; Mono closes the form at once. Here the result is stored first, without
+        // closing, and applied after the handlers ran, unless they set it back to None.
+        static readonly System.Reflection.FieldInfo formDialogResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (form == null || !form.Modal || result == DialogResult.None || formDialogResult == null) { base.OnClick(e); return; }
+            formDialogResult.SetValue(form, result);
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+        }
+
         void Watch(object oldList, object newList)
         {
             var o = oldList as ImageCollection; if (o != null) o.Changed -= OnImagesChanged;

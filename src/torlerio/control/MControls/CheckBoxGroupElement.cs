@@ -183,7 +183,7 @@ namespace MyApplication
             Visible = true;
             doItAfterMouseClickOnElement = mouseClickOnElement;
 
-            if (SelectedMode != CurrentMode.QueryMode)
+            if (SelectedMode != CurrentMode.EditMode)
             {
                 SelectedMode = CurrentMode.EditMode;
                 flowLayoutPanel.Click -= checkBoxGroup_Click;

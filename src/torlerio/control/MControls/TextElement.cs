@@ -293,7 +293,7 @@ namespace MyApplication
             Visible = true; 
             doItAfterMouseClickOnElement = mouseClickOnElement;
 
-            if (SelectedMode != CurrentMode.QueryMode)
+            if (SelectedMode != CurrentMode.EditMode)
             {
                 SelectedMode = CurrentMode.EditMode;
                 memoEdit.Click -= textElement_Click;
