@@ -106,11 +106,12 @@ namespace MyApplication
                 return;
             }
             ItemEditorForm form = new ItemEditorForm();
+            string templateName = "";
             using (DbDataReader reader = MemoBase.GetDataReader("SELECT TEMPLATENAME,EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='" + templateId + "'"))
             {
                 if (reader.Read())
                 {
-                    form.templateNameTextBox.Text = reader.GetString(reader.GetOrdinal("TEMPLATENAME"));
+                    templateName = reader.GetString(reader.GetOrdinal("TEMPLATENAME"));
                     form.backgroundWindow.Name = reader.GetString(reader.GetOrdinal("EXERCISENAME"));
                     form.backgroundWindow.BackgroundColor = Color.FromArgb(reader.GetInt32(reader.GetOrdinal("BACKGROUNDCOLOR")));
                     form.backgroundWindow.OnlyPresentation = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PRESENTATION")));
@@ -119,6 +120,7 @@ namespace MyApplication
             DisplayExerciseClass.displayExercise(form.workSpaceScrollableControl, -templateId, CurrentMode.EditMode,
                 new MouseClickOnElement(form.selectElement), new DisplayExerciseClass.AddElementToComboBox(form.addElementToComboBox));
             form.Init(EditorMode.TemplateEdtior);
+            form.templateNameTextBox.Text = templateName;
             if (form.ShowDialog() == DialogResult.OK)
             {
                 MemoBase.ExecuteNonQuery("UPDATE PSTEMPLATES SET TEMPLATENAME='" + form.templateNameTextBox.Text.Trim().Replace("'", "''") +

@@ -360,6 +360,7 @@ namespace MyApplication
 					}
 				}
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 		}
 		private void toolStripButton2_Click(object sender, System.EventArgs e)
@@ -412,6 +413,7 @@ namespace MyApplication
 				selectedElement.setPosition(selectedElement.getLocationAndSize().Left,selectedElement.getLocationAndSize().Top+1);
 				this.manipulator.selectedElementUpdateFrame();
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 		}
 
@@ -780,6 +782,7 @@ namespace MyApplication
 				selectedElement.setPosition(selectedElement.getLocationAndSize().Left,selectedElement.getLocationAndSize().Top-1);
 				this.manipulator.selectedElementUpdateFrame();
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 		}
 		private void toolStripButton9_Click(object sender, System.EventArgs e)
@@ -790,6 +793,7 @@ namespace MyApplication
 				selectedElement.setPosition(selectedElement.getLocationAndSize().Left+1,selectedElement.getLocationAndSize().Top);
 				this.manipulator.selectedElementUpdateFrame();
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 		}
 		private void toolStripButton3_Click(object sender, System.EventArgs e)
@@ -845,6 +849,7 @@ namespace MyApplication
 				selectedElement.setPosition(selectedElement.getLocationAndSize().Left-1,selectedElement.getLocationAndSize().Top);
 				this.manipulator.selectedElementUpdateFrame();
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 		}
 
@@ -1104,6 +1109,7 @@ namespace MyApplication
 				CopyStyle.loadStyle(selectedElement,ProgramParameters.elementStyles[0],true);
 				this.manipulator.selectedElementUpdateFrame();
 				this.elementPropertyGrid.SelectedObject	=	selectedElement.getProperities();
+				this.refreshPropertyGrid();
 			}
 			else
 			{

@@ -312,8 +312,13 @@ namespace DevExpress.XtraEditors
 
         void OnMoved(object sender, SplitterEventArgs e)
         {
-            if (!applying && !resizing && position >= 0) position = FromDistance(SplitterDistance);
+            if (applying || resizing || position < 0) return;
+            position = FromDistance(SplitterDistance);
+            SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        // raised when the user moves the splitter (a data binding of SplitterPosition writes its value back on it)
+        public event EventHandler SplitterPositionChanged;
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { ApplyPosition(); }
