@@ -160,21 +160,6 @@ namespace DevExpress.XtraEditors
             if (disposing) Watch(imageList, null);
             base.Dispose(disposing);
         }
-
-        // Mono closes a modal form as soon as its DialogResult is set, before the Click handlers run, so a handler's
-        // DialogResult.None (a refused entry) came too late. As in Windows Forms, the form closes after the handlers.
-        protected override void OnClick(EventArgs e)
-        {
-            Form form = FindForm();
-            var field = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            DialogResult result = DialogResult;
-            if (result == DialogResult.None || form == null || !form.Modal || field == null) { base.OnClick(e); return; }
-            field.SetValue(form, result);
-            DialogResult = DialogResult.None;
-            try { base.OnClick(e); }
-            finally { DialogResult = result; }
-            if (form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
-        }
     }
 
     // Button with an arrow part at its right: a click there raises ArrowButtonClick instead of Click.
