@@ -162,7 +162,7 @@ namespace MyApplication
                 myMinorVersion = Assembly.GetExecutingAssembly().GetName().Version.Minor;
                 myBuildNumber = Assembly.GetExecutingAssembly().GetName().Version.Build;
                 MyUtilities.ShowWaitingIndicator(this, "loading information...");
-                OnlineCoursesForm.GetInfoFromWebPageToList("http://updates.example/updates/update.php" + "?ma=" + myMajorVersion + "&mi=" + myMinorVersion + "&bu=" + myBuildNumber);
+                OnlineCoursesForm.GetInfoFromWebPageToList(Properties.Settings.Default.UpdateServerAddress + "update.php" + "?ma=" + myMajorVersion + "&mi=" + myMinorVersion + "&bu=" + myBuildNumber);
                 fileName = Convert.ToString(OnlineCoursesForm.responseList[0], CultureInfo.InvariantCulture);
                 responseMessage = Convert.ToString(OnlineCoursesForm.responseList[1], CultureInfo.InvariantCulture);
                 wasConnection = true;
@@ -196,7 +196,7 @@ namespace MyApplication
                 DialogResult result = saveFileDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    Uri uri = new Uri("http://updates.example/updates/" + fileName);
+                    Uri uri = new Uri(Properties.Settings.Default.UpdateServerAddress + fileName);
                     DownloadFileForm downloadFileForm = new DownloadFileForm();
                     downloadFileForm.Init(uri, saveFileDialog.FileName);
                     DialogResult res = downloadFileForm.ShowDialog();

@@ -20,6 +20,7 @@ namespace MyApplication
             this.infoLabel = new DevExpress.XtraEditors.LabelControl();
             this.coursesListBox = new DevExpress.XtraEditors.ListBoxControl();
             this.closeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.downloadButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.coursesListBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -46,12 +47,22 @@ namespace MyApplication
             this.closeButton.TabIndex = 1;
             this.closeButton.Text = "Close";
             // 
+            // downloadButton
+            // 
+            this.downloadButton.Location = new System.Drawing.Point(212, 255);
+            this.downloadButton.Name = "downloadButton";
+            this.downloadButton.Size = new System.Drawing.Size(77, 30);
+            this.downloadButton.TabIndex = 2;
+            this.downloadButton.Text = "Download";
+            this.downloadButton.Click += new System.EventHandler(this.downloadButton_Click);
+            // 
             // OnlineCoursesForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.closeButton;
             this.ClientSize = new System.Drawing.Size(384, 294);
+            this.Controls.Add(this.downloadButton);
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.coursesListBox);
             this.Controls.Add(this.infoLabel);
@@ -62,6 +73,7 @@ namespace MyApplication
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Online courses";
+            this.Load += new System.EventHandler(this.OnlineCoursesForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.coursesListBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -70,7 +82,8 @@ namespace MyApplication
         #endregion
 
         private DevExpress.XtraEditors.LabelControl infoLabel;
-        private DevExpress.XtraEditors.ListBoxControl coursesListBox;
+        internal DevExpress.XtraEditors.ListBoxControl coursesListBox;
+        internal DevExpress.XtraEditors.SimpleButton downloadButton;
         private DevExpress.XtraEditors.SimpleButton closeButton;
     }
 }

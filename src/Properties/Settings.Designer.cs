@@ -85,6 +85,18 @@ namespace MyApplication.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/updates/")]
+        public string UpdateServerAddress {
+            get {
+                return ((string)(this["UpdateServerAddress"]));
+            }
+            set {
+                this["UpdateServerAddress"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("800")]
         public int EditorWidth {
             get {

@@ -795,7 +795,7 @@ namespace MyApplication
                 DialogResult result = saveFileDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    string fileName = Path.GetDirectoryName(saveFileDialog.FileName) + "\\" + Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + ".mae";
+                    string fileName = Path.GetDirectoryName(saveFileDialog.FileName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(saveFileDialog.FileName) + ".mae";
 
                     MyUtilities.ShowWaitingIndicator(this, "saving course...");
 

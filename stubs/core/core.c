@@ -102,6 +102,14 @@ int _checkfk(unsigned char *keyBytes, int keyLength, unsigned char *snBytes, int
     return 0;
 }
 
+/* Check of a published course's key (course cipher, key, buyer's name) against the licence server: always refuses. */
+int _compcaup(unsigned char *cipherBytes, int cipherLength, unsigned char *keyBytes, int keyLength,
+              unsigned char *userBytes, int userLength)
+{
+    (void)cipherBytes; (void)cipherLength; (void)keyBytes; (void)keyLength; (void)userBytes; (void)userLength;
+    return 0;
+}
+
 /* XOR each byte with the key (cycled) and a salt from kind and position; its own inverse. */
 static void transform(const unsigned char *in, int length, unsigned char *out,
                       int kind, const unsigned char *key, int keyLength)

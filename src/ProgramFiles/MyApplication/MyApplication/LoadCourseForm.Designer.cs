@@ -23,7 +23,10 @@ namespace MyApplication
             this.descriptionRichTextBox = new System.Windows.Forms.RichTextBox();
             this.loadButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            this.keyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.keyTextEdit = new DevExpress.XtraEditors.TextEdit();
             ((System.ComponentModel.ISupportInitialize)(this.nameTextEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyTextEdit.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // nameLabel
@@ -75,12 +78,29 @@ namespace MyApplication
             this.cancelButton.TabIndex = 3;
             this.cancelButton.Text = "Cancel";
             // 
+            // keyLabel
+            // 
+            this.keyLabel.Location = new System.Drawing.Point(12, 234);
+            this.keyLabel.Name = "keyLabel";
+            this.keyLabel.Text = "Key:";
+            this.keyLabel.Visible = false;
+            // 
+            // keyTextEdit
+            // 
+            this.keyTextEdit.Location = new System.Drawing.Point(45, 231);
+            this.keyTextEdit.Name = "keyTextEdit";
+            this.keyTextEdit.Size = new System.Drawing.Size(155, 20);
+            this.keyTextEdit.TabIndex = 4;
+            this.keyTextEdit.Visible = false;
+            // 
             // LoadCourseForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(384, 266);
+            this.Controls.Add(this.keyTextEdit);
+            this.Controls.Add(this.keyLabel);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.loadButton);
             this.Controls.Add(this.descriptionRichTextBox);
@@ -95,6 +115,7 @@ namespace MyApplication
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Load course";
             ((System.ComponentModel.ISupportInitialize)(this.nameTextEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.keyTextEdit.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -102,10 +123,12 @@ namespace MyApplication
         #endregion
 
         private DevExpress.XtraEditors.LabelControl nameLabel;
-        private DevExpress.XtraEditors.TextEdit nameTextEdit;
+        internal DevExpress.XtraEditors.TextEdit nameTextEdit;
         private DevExpress.XtraEditors.LabelControl descriptionLabel;
         private System.Windows.Forms.RichTextBox descriptionRichTextBox;
-        private DevExpress.XtraEditors.SimpleButton loadButton;
+        internal DevExpress.XtraEditors.SimpleButton loadButton;
         private DevExpress.XtraEditors.SimpleButton cancelButton;
+        private DevExpress.XtraEditors.LabelControl keyLabel;
+        internal DevExpress.XtraEditors.TextEdit keyTextEdit;
     }
 }

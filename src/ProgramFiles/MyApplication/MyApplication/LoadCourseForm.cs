@@ -8,10 +8,12 @@ using DevExpress.XtraEditors;
 namespace MyApplication
 {
     // Shows the course a file (*.maf, *.mae) holds and loads it into the database as a new course through SaveCourse.
+    // A published course (*.mae) is sold to one buyer: it loads only with the key made for its identifier and the logged user's name.
     public partial class LoadCourseForm : XtraForm
     {
         private string filePath;
         private SaveCourseInformation info;
+        private bool encrypted;
 
         public LoadCourseForm()
         {
@@ -22,6 +24,9 @@ namespace MyApplication
         public bool Init(string fileName)
         {
             filePath = fileName;
+            encrypted = string.Equals(Path.GetExtension(filePath), ".mae", StringComparison.OrdinalIgnoreCase);
+            keyLabel.Visible = encrypted;
+            keyTextEdit.Visible = encrypted;
             info = new SaveCourseInformation();
             using (Stream stream = File.OpenRead(fileName))
             {
@@ -56,10 +61,15 @@ namespace MyApplication
                 XtraMessageBox.Show("The name of the course cannot be empty !", "MemoAccelerator");
                 return;
             }
+            if (encrypted && !isKeyValid(keyTextEdit.Text.Trim()))
+            {
+                XtraMessageBox.Show("The key is not valid !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             MyUtilities.ShowWaitingIndicator(this, "loading course...");
             try
             {
-                TransformClass.encodeElements = string.Equals(Path.GetExtension(filePath), ".mae", StringComparison.OrdinalIgnoreCase);
+                TransformClass.encodeElements = encrypted;
                 SaveCourse.LoadCourseFromFile(filePath, nameTextEdit.Text.Trim(), info.Permissions, info.UserNameEncoded);
             }
             finally
@@ -69,6 +79,15 @@ namespace MyApplication
             }
             ProgramParameters.MainFormPointer.forceToReloadMainForm = true;
             DialogResult = DialogResult.OK;
+        }
+
+        // Checks the key against the file's cipher and the logged user's name through core.dll
+        private bool isKeyValid(string key)
+        {
+            byte[] cipherBytes = Encoding.UTF8.GetBytes(info.Cipher ?? "");
+            byte[] keyBytes = Encoding.UTF8.GetBytes(key);
+            byte[] userBytes = Encoding.UTF8.GetBytes(ProgramParameters.LoggedUserName);
+            return NativeMethods._compcaup(cipherBytes, cipherBytes.Length, keyBytes, keyBytes.Length, userBytes, userBytes.Length) != 0;
         }
     }
 }
