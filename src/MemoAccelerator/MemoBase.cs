@@ -268,7 +268,13 @@ namespace MyApplication
                     }
                 }
                 else
+                {
                     XtraMessageBox.Show("This base is appropriate for newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // a refused file stays closed: the program goes on with its own database
+                    CloseConnection();
+                    BaseConnection.ConnectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
+                    OpenConnection();
+                }
             }
             else
                 XtraMessageBox.Show("Improper file !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -24,7 +26,14 @@ namespace MyApplication
             responseList.Clear();
             using (WebClient webClient = new WebClient())
             {
-                string response = webClient.DownloadString(url);
+                // Mono completes the request through the message loop: keep it running while waiting
+                Task<string> download = webClient.DownloadStringTaskAsync(url);
+                while (!download.IsCompleted)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                string response = download.GetAwaiter().GetResult();
                 foreach (string line in response.Split('\n'))
                 {
                     responseList.Add(line.TrimEnd('\r'));

@@ -12,7 +12,7 @@ Usage: server.py FOLDER [PORT]   (PORT defaults to 8613; the path before the pag
 import os
 import re
 import sys
-from http.server import BaseHTTPRequestHandler, HTTPServer
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
 
 RELEASE = re.compile(r"^MemoAccelerator-(\d+)\.(\d+)\.(\d+)\.exe$")
@@ -50,4 +50,4 @@ class Handler(BaseHTTPRequestHandler):
 if __name__ == "__main__":
     FOLDER = sys.argv[1]
     port = int(sys.argv[2]) if len(sys.argv) > 2 else 8613
-    HTTPServer(("127.0.0.1", port), Handler).serve_forever()
+    ThreadingHTTPServer(("127.0.0.1", port), Handler).serve_forever()

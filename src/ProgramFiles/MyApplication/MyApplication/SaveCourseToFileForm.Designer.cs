@@ -98,7 +98,7 @@ namespace MyApplication
         private DevExpress.XtraEditors.LabelControl nameLabel;
         private DevExpress.XtraEditors.TextEdit nameTextEdit;
         private DevExpress.XtraEditors.LabelControl infoLabel;
-        private DevExpress.XtraEditors.SimpleButton saveButton;
+        internal DevExpress.XtraEditors.SimpleButton saveButton;
         private DevExpress.XtraEditors.SimpleButton cancelButton;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
     }
