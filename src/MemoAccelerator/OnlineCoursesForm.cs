@@ -26,7 +26,7 @@ namespace MyApplication
             responseList.Clear();
             using (WebClient webClient = new WebClient())
             {
-                // Mono completes the request through the message loop: keep it running while waiting
+                // keep the message loop running while waiting: under Mono a blocked one can stall the request until its timeout
                 Task<string> download = webClient.DownloadStringTaskAsync(url);
                 while (!download.IsCompleted)
                 {

@@ -371,7 +371,7 @@ namespace MyApplication.Tests
                 }
             }
 
-            // Asks for the course list with a short wait: under Mono, a request after waiting indicators may stall until its timeout.
+            // Asks for the course list with a short wait (under Mono a request may stall until its timeout).
             internal static bool Reached()
             {
                 try
