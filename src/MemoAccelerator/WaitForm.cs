@@ -12,6 +12,8 @@ namespace MyApplication
     public class WaitForm : XtraForm
     {
         internal Label messageLabel;
+        // the thread-pool thread's own context, taken before the form installs one for its window
+        private readonly System.Threading.SynchronizationContext poolContext = System.Threading.SynchronizationContext.Current;
 
         public WaitForm()
         {
@@ -54,6 +56,8 @@ namespace MyApplication
             MyUtilities.waitFormInitialized = true;
             while (ProgramParameters.ShowWaitingForm) System.Threading.Thread.Sleep(50);
             Close();
+            // the pool thread runs other work after this form: it must not post that work to a window loop that has ended
+            System.Threading.SynchronizationContext.SetSynchronizationContext(poolContext);
         }
     }
 }

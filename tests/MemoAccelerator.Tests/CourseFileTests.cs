@@ -225,10 +225,20 @@ namespace MyApplication.Tests
                 MemoBase.ExecuteNonQuery("INSERT INTO PSLABELELEMENTS(OWNERID,DISPLAYEDTEXT) VALUES('" + Element(exerciseId, 1) + "','" + words[i] + "')");
             }
             int firstId = MemoBase.ExecuteNonQueryAndGetInt("SELECT MIN(ID) FROM PSEXERCISES WHERE BASEID='" + courseId + "'");
-            Media(firstId, 8, "PSIMAGES", "IMAGEDATA", "PSIMAGEELEMENTS", "IMAGEID", new byte[] { 137, 80, 78, 71, 1, 2, 3 });
+            Media(firstId, 8, "PSIMAGES", "IMAGEDATA", "PSIMAGEELEMENTS", "IMAGEID", Png());
             Media(firstId, 11, "PSNOTES", "NOTEDATA", "PSINFOELEMENTS", "NOTEID", Encoding.UTF8.GetBytes("{\\rtf1 a note}"));
             Media(firstId, 9, "PSSOUNDS", "SOUNDDATA", "PSPLAYELEMENTS", "SOUNDID", new byte[] { 82, 73, 70, 70, 9, 9 });
             return courseId;
+        }
+
+        private static byte[] Png()
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(2, 2))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
         }
 
         private static int Element(int exerciseId, int kind)
