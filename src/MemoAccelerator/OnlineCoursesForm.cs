@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -26,14 +24,7 @@ namespace MyApplication
             responseList.Clear();
             using (WebClient webClient = new WebClient())
             {
-                // keep the message loop running while waiting: under Mono a blocked one can stall the request until its timeout
-                Task<string> download = webClient.DownloadStringTaskAsync(url);
-                while (!download.IsCompleted)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                string response = download.GetAwaiter().GetResult();
+                string response = webClient.DownloadString(url);
                 foreach (string line in response.Split('\n'))
                 {
                     responseList.Add(line.TrimEnd('\r'));
@@ -77,12 +68,7 @@ namespace MyApplication
             {
                 return;
             }
-            LoadCourseForm loadCourseForm = new LoadCourseForm();
-            if (!loadCourseForm.Init(destination))
-            {
-                XtraMessageBox.Show("This course was created with newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else if (loadCourseForm.ShowDialog() == DialogResult.OK)
+            if (LoadCourseForm.LoadFromFile(destination) == DialogResult.OK)
             {
                 DialogResult = DialogResult.OK;
             }
