@@ -11,7 +11,6 @@ namespace MyApplication
     public partial class StatisticsDifficultExercisesForm : XtraForm
     {
         private const int maxExercises = 100;
-        private static readonly string[] markNames = { "VERY BAD", "BAD", "AVERAGE", "GOOD", "VERY GOOD" };
 
         public StatisticsDifficultExercisesForm()
         {
@@ -36,7 +35,7 @@ namespace MyApplication
                     item.SubItems.Add(reader.GetString(reader.GetOrdinal("NAME")));
                     item.SubItems.Add(reader.GetInt32(reader.GetOrdinal("REPETITIONS")).ToString(CultureInfo.InvariantCulture));
                     item.SubItems.Add(reader.GetInt32(reader.GetOrdinal("STAGE")).ToString(CultureInfo.InvariantCulture));
-                    item.SubItems.Add(markNames[reader.GetInt32(reader.GetOrdinal("ANSWER"))]);
+                    item.SubItems.Add(HistoryForm.markNames[reader.GetInt32(reader.GetOrdinal("ANSWER"))]);
                     item.Tag = reader.GetInt32(reader.GetOrdinal("ID"));
                     exercisesListView.Items.Add(item);
                 }

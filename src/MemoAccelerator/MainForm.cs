@@ -130,16 +130,7 @@ namespace MyApplication
 
                 if (extension == ".maf" || extension == ".mae")
                 {
-                    LoadCourseForm l = new LoadCourseForm();
-                    if (l.Init(openFileDialog.FileName))
-                    {
-                        l.ShowDialog();
-                      
-                    }
-                    else
-                    {
-                        XtraMessageBox.Show("This course was created with newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
+                    LoadCourseForm.LoadFromFile(openFileDialog.FileName);
 
                 }
             }

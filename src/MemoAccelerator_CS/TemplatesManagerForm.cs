@@ -63,22 +63,7 @@ namespace MyApplication
             {
                 return;
             }
-            ExercisePreviewForm exercisePreviewForm = new ExercisePreviewForm();
-            string exerciseName = "";
-            bool presentation = false;
-            using (DbDataReader reader = MemoBase.GetDataReader("SELECT EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='" + templateId + "'"))
-            {
-                if (reader.Read())
-                {
-                    exerciseName = reader.GetString(reader.GetOrdinal("EXERCISENAME"));
-                    exercisePreviewForm.workSpaceScrollableControl.BackColor = Color.FromArgb(reader.GetInt32(reader.GetOrdinal("BACKGROUNDCOLOR")));
-                    presentation = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PRESENTATION")));
-                }
-            }
-            DisplayExerciseClass.displayExercise(exercisePreviewForm.workSpaceScrollableControl, -templateId, CurrentMode.QueryMode, null, null);
-            exercisePreviewForm.Init(exerciseName, presentation);
-            exercisePreviewForm.ShowDialog();
-            exercisePreviewForm.Dispose();
+            ItemEditorForm.previewTemplate(templateId);
         }
 
         private void renameButton_Click(object sender, EventArgs e)
@@ -106,21 +91,9 @@ namespace MyApplication
                 return;
             }
             ItemEditorForm form = new ItemEditorForm();
-            string templateName = "";
-            using (DbDataReader reader = MemoBase.GetDataReader("SELECT TEMPLATENAME,EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='" + templateId + "'"))
-            {
-                if (reader.Read())
-                {
-                    templateName = reader.GetString(reader.GetOrdinal("TEMPLATENAME"));
-                    form.backgroundWindow.Name = reader.GetString(reader.GetOrdinal("EXERCISENAME"));
-                    form.backgroundWindow.BackgroundColor = Color.FromArgb(reader.GetInt32(reader.GetOrdinal("BACKGROUNDCOLOR")));
-                    form.backgroundWindow.OnlyPresentation = Convert.ToBoolean(reader.GetInt32(reader.GetOrdinal("PRESENTATION")));
-                }
-            }
-            DisplayExerciseClass.displayExercise(form.workSpaceScrollableControl, -templateId, CurrentMode.EditMode,
-                new MouseClickOnElement(form.selectElement), new DisplayExerciseClass.AddElementToComboBox(form.addElementToComboBox));
+            form.loadTemplate(templateId);
             form.Init(EditorMode.TemplateEdtior);
-            form.templateNameTextBox.Text = templateName;
+            form.templateNameTextBox.Text = MemoBase.ExecuteNonQueryAndGetString("SELECT TEMPLATENAME FROM PSTEMPLATES WHERE ID='" + templateId + "'");
             if (form.ShowDialog() == DialogResult.OK)
             {
                 MemoBase.ExecuteNonQuery("UPDATE PSTEMPLATES SET TEMPLATENAME='" + form.templateNameTextBox.Text.Trim().Replace("'", "''") +

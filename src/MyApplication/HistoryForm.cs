@@ -9,7 +9,7 @@ namespace MyApplication
     // Lists exercises: the answers of the learning session (Init) or the repetitions of a day (InitRepetitionPreview).
     public partial class HistoryForm : XtraForm
     {
-        private static readonly string[] markNames = { "VERY BAD", "BAD", "AVERAGE", "GOOD", "VERY GOOD" };
+        internal static readonly string[] markNames = { "VERY BAD", "BAD", "AVERAGE", "GOOD", "VERY GOOD" };
 
         public HistoryForm()
         {

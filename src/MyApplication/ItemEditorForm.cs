@@ -279,18 +279,23 @@ namespace MyApplication
 					}
 					tempToDeletingFromWorkSpace.Clear();
 
-					// let's load our template
-					DbDataReader dataReaderBackgroundWindow	=	MemoBase.GetDataReader("SELECT EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='"+templateId+"'");
-					if (dataReaderBackgroundWindow.Read())
-					{
-                        this.backgroundWindow.Name = dataReaderBackgroundWindow.GetString(dataReaderBackgroundWindow.GetOrdinal("EXERCISENAME"));
-                        this.backgroundWindow.BackgroundColor = Color.FromArgb(dataReaderBackgroundWindow.GetInt32(dataReaderBackgroundWindow.GetOrdinal("BACKGROUNDCOLOR")));
-                        this.backgroundWindow.OnlyPresentation = Convert.ToBoolean(dataReaderBackgroundWindow.GetInt32(dataReaderBackgroundWindow.GetOrdinal("PRESENTATION")));
-                    }
-					DisplayExerciseClass.displayExercise(this.workSpaceScrollableControl, -templateId, CurrentMode.EditMode, new MouseClickOnElement(this.selectElement), new DisplayExerciseClass.AddElementToComboBox(this.addElementToComboBox));
+					loadTemplate(templateId);
                     Init(EditorMode.FullEditor);
 				}
 			}
+		}
+		// the template's exercise properties and elements, in edit mode
+		internal void loadTemplate(int templateId)
+		{
+			// let's load our template
+			DbDataReader dataReaderBackgroundWindow	=	MemoBase.GetDataReader("SELECT EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='"+templateId+"'");
+			if (dataReaderBackgroundWindow.Read())
+			{
+                this.backgroundWindow.Name = dataReaderBackgroundWindow.GetString(dataReaderBackgroundWindow.GetOrdinal("EXERCISENAME"));
+                this.backgroundWindow.BackgroundColor = Color.FromArgb(dataReaderBackgroundWindow.GetInt32(dataReaderBackgroundWindow.GetOrdinal("BACKGROUNDCOLOR")));
+                this.backgroundWindow.OnlyPresentation = Convert.ToBoolean(dataReaderBackgroundWindow.GetInt32(dataReaderBackgroundWindow.GetOrdinal("PRESENTATION")));
+            }
+			DisplayExerciseClass.displayExercise(this.workSpaceScrollableControl, -templateId, CurrentMode.EditMode, new MouseClickOnElement(this.selectElement), new DisplayExerciseClass.AddElementToComboBox(this.addElementToComboBox));
 		}
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
@@ -1044,14 +1049,9 @@ namespace MyApplication
             return result;
         }
 
-        private void templatePreviewButton_Click(object sender, EventArgs e)
+		// the template in query mode in ExercisePreviewForm (its Answer button shows the answer)
+		internal static void previewTemplate(int templateId)
 		{
-			if (this.selectTemplateComboBox.SelectedItem	==	null)
-			{
-				return;
-			}
-			ComboItemString comboItemString	=	this.selectTemplateComboBox.SelectedItem as ComboItemString;
-			int	templateId	=	comboItemString.Id;
 			ExercisePreviewForm	exercisePreviewForm	=	new	ExercisePreviewForm();
 			DbDataReader dataReader	=	MemoBase.GetDataReader("SELECT TEMPLATENAME,EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION FROM PSTEMPLATES WHERE ID='"+templateId+"'");
 			string lessonName	=	"";
@@ -1066,6 +1066,17 @@ namespace MyApplication
 			exercisePreviewForm.Init(lessonName,presentation);
 			exercisePreviewForm.ShowDialog();
 			exercisePreviewForm.Dispose();
+		}
+
+        private void templatePreviewButton_Click(object sender, EventArgs e)
+		{
+			if (this.selectTemplateComboBox.SelectedItem	==	null)
+			{
+				return;
+			}
+			ComboItemString comboItemString	=	this.selectTemplateComboBox.SelectedItem as ComboItemString;
+			int	templateId	=	comboItemString.Id;
+			previewTemplate(templateId);
 			this.selectTemplateComboBox.Invalidate();
 		  	
 		}

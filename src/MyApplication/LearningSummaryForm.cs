@@ -8,7 +8,6 @@ namespace MyApplication
     // Shows the counts of a finished learning session: time, answers and marks.
     public partial class LearningSummaryForm : XtraForm
     {
-        private static readonly string[] markNames = { "VERY BAD", "BAD", "AVERAGE", "GOOD", "VERY GOOD" };
 
         public LearningSummaryForm()
         {
@@ -21,9 +20,9 @@ namespace MyApplication
             answersValueLabel.Text = allRepetitions.ToString(CultureInfo.InvariantCulture);
             exercisesValueLabel.Text = answeredExercises.ToString(CultureInfo.InvariantCulture);
             marksListView.Items.Clear();
-            for (int i = markNames.Length - 1; i >= 0; i--)
+            for (int i = HistoryForm.markNames.Length - 1; i >= 0; i--)
             {
-                ListViewItem item = new ListViewItem(markNames[i]);
+                ListViewItem item = new ListViewItem(HistoryForm.markNames[i]);
                 item.SubItems.Add(answers != null && i < answers.Length ? answers[i].ToString(CultureInfo.InvariantCulture) : "0");
                 item.SubItems.Add(firstAnswers != null && i < firstAnswers.Length ? firstAnswers[i].ToString(CultureInfo.InvariantCulture) : "0");
                 marksListView.Items.Add(item);

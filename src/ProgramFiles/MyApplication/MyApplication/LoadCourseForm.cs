@@ -81,6 +81,18 @@ namespace MyApplication
             DialogResult = DialogResult.OK;
         }
 
+        // Shows the course a file holds and loads it when asked; a file made by a newer version is refused with a message.
+        internal static DialogResult LoadFromFile(string fileName)
+        {
+            LoadCourseForm loadCourseForm = new LoadCourseForm();
+            if (loadCourseForm.Init(fileName))
+            {
+                return loadCourseForm.ShowDialog();
+            }
+            XtraMessageBox.Show("This course was created with newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return DialogResult.Cancel;
+        }
+
         // Checks the key against the file's cipher and the logged user's name through core.dll
         private bool isKeyValid(string key)
         {
