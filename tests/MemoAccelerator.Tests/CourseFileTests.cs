@@ -381,7 +381,7 @@ namespace MyApplication.Tests
                 }
             }
 
-            // Asks for the course list with a short wait (under Mono a request may stall until its timeout).
+            // Asks for the course list with a short wait: false while the server is still starting.
             internal static bool Reached()
             {
                 try
