@@ -121,7 +121,7 @@ namespace MyApplication
         /// <summary>
         /// Odpowiada za edycję obiektu
         /// </summary>
-        public static string Editor
+        public string Editor
         {
             get
             {

@@ -181,7 +181,7 @@ namespace MyApplication
         [Category("Edit"), Description("Edit element")
         , Editor(typeof(CheckBoxGroupElementEditor), typeof(UITypeEditor))]
 
-        public static string Editor
+        public string Editor
         {
             get
             {

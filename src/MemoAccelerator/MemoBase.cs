@@ -212,6 +212,7 @@ namespace MyApplication
 
         public static bool CheckBaseVersion(string basePath)
         {
+            bool ownBaseWasOpen = BaseConnection.State == ConnectionState.Open;
             CloseConnection();
             connectionString = "Data Source=" + basePath + ";New=True;Compress=True;Synchronous=Off";
             BaseConnection.ConnectionString = connectionString;
@@ -268,16 +269,17 @@ namespace MyApplication
                     }
                 }
                 else
-                {
                     XtraMessageBox.Show("This base is appropriate for newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // a refused file stays closed: the program goes on with its own database
-                    CloseConnection();
-                    BaseConnection.ConnectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
-                    OpenConnection();
-                }
             }
             else
                 XtraMessageBox.Show("Improper file !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (!resultOfCheck && ownBaseWasOpen)
+            {
+                // a refused file stays closed: the program goes on with its own database
+                CloseConnection();
+                BaseConnection.ConnectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
+                OpenConnection();
+            }
 
             return resultOfCheck;
         }

@@ -46,6 +46,10 @@ namespace MyApplication
             {
                 State = ApplicationState.Exit;
             }
+            catch (InvalidOperationException)
+            {
+                State = ApplicationState.Exit;
+            }
         }
 
         internal static bool isTrial()
@@ -105,7 +109,7 @@ namespace MyApplication
 
         /// <summary>
         /// Reads (or on the first start writes) the trial file; true while the trial lasts.
-        /// A clock set back counts from the last start, before the first start or a damaged file ends the trial.
+        /// A clock set back counts from the last start, before the first start, a damaged file or a missing one beside a used database ends the trial.
         /// </summary>
         private static bool checkTrial(DateTime now)
         {
@@ -129,6 +133,11 @@ namespace MyApplication
                     return false;
                 }
                 lastStart = Math.Max(lastStart, now.ToOADate());
+            }
+            else if (MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSUSERS") > 0)
+            {
+                TrialPeriod = TrialDays;
+                return false;
             }
             using (BinaryWriter writer = new BinaryWriter(new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None)))
             {

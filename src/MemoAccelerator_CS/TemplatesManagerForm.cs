@@ -115,7 +115,7 @@ namespace MyApplication
             }
             if (XtraMessageBox.Show("Do you really want to remove selected template ?", "MemoAccelerator", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                MemoBase.ExecuteNonQuery("DELETE FROM PSELEMENTS WHERE OWNERID='" + (-templateId) + "'");
+                DisplayExerciseClass.deleteExerciseFromBase(-templateId);
                 MemoBase.ExecuteNonQuery("DELETE FROM PSTEMPLATES WHERE ID='" + templateId + "'");
                 if (ProgramParameters.EditorFormTemplateDefaultId == templateId)
                 {

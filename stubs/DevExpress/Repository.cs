@@ -134,10 +134,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        int minimum, maximum = 100, step = 10;
+        int step = 10;
         public RepositoryItemProgressBar() { AutoHeight = false; }
-        public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
-        public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
         public int Step { get { return step; } set { step = value; OnPropertiesChanged(); } }
     }
 }

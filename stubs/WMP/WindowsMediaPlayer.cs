@@ -45,19 +45,16 @@ namespace WMPLib
     {
         /// <summary>Length in seconds; 0 when unknown.</summary>
         double duration { get; }
-        string sourceURL { get; }
     }
 
     internal sealed class WavMedia : IWMPMedia
     {
-        public WavMedia(string url, double duration)
+        public WavMedia(double duration)
         {
-            sourceURL = url ?? "";
             this.duration = duration;
         }
 
         public double duration { get; private set; }
-        public string sourceURL { get; private set; }
 
         /// <summary>
         /// Duration of a RIFF/WAVE file: the "data" chunk's size over the "fmt " chunk's byte rate.
@@ -114,7 +111,7 @@ namespace AxWMPLib
     public class AxWindowsMediaPlayer : Control, ISupportInitialize
     {
         private readonly PlayerControls controls;
-        private IWMPMedia media = new WavMedia("", 0);
+        private IWMPMedia media = new WavMedia(0);
         private string url = "";
 
         // Playback clock: position = startPosition + (playing ? stopwatch elapsed : 0).
@@ -147,7 +144,7 @@ namespace AxWMPLib
             {
                 url = value ?? "";
                 Stop();
-                media = new WavMedia(url, WavMedia.ReadWavDuration(url));
+                media = new WavMedia(WavMedia.ReadWavDuration(url));
                 state = url.Length == 0 ? WMPPlayState.wmppsUndefined : WMPPlayState.wmppsStopped;
                 if (url.Length != 0) Play();
             }

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 namespace MyApplication
 {
     // Shows the course a file (*.maf, *.mae) holds and loads it into the database as a new course through SaveCourse.
-    // A published course (*.mae) is sold to one buyer: it loads only with the key made for its identifier and the logged user's name.
+    // A published course (*.mae, with the cipher that publishing writes) is sold to one buyer: it loads only with the key made for its identifier and the logged user's name.
     public partial class LoadCourseForm : XtraForm
     {
         private string filePath;
@@ -24,14 +24,14 @@ namespace MyApplication
         public bool Init(string fileName)
         {
             filePath = fileName;
-            encrypted = string.Equals(Path.GetExtension(filePath), ".mae", StringComparison.OrdinalIgnoreCase);
-            keyLabel.Visible = encrypted;
-            keyTextEdit.Visible = encrypted;
             info = new SaveCourseInformation();
             using (Stream stream = File.OpenRead(fileName))
             {
                 info.LoadFromFile(new BinaryReader(stream));
             }
+            encrypted = !string.IsNullOrEmpty(info.Cipher);
+            keyLabel.Visible = encrypted;
+            keyTextEdit.Visible = encrypted;
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
             if (new Version(info.major, info.minor, info.build) > new Version(version.Major, version.Minor, Math.Max(version.Build, 0)))
             {

@@ -139,7 +139,7 @@ namespace MyApplication
         [Description("Edit element")]
         [Category("Edit")]
         [Editor(typeof(DropListElementEditor), typeof(System.Drawing.Design.UITypeEditor))]
-        public static string Editor
+        public string Editor
         {
             get
             {
