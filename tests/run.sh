@@ -22,6 +22,7 @@ for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/MemoAccelerator.Te
     if [ -z "$summary" ] || [ "$status" -ne 0 ]; then
         echo "$class: no clean run (exit $status)"; [ "${fails:-0}" -gt 0 ] || failed=$(( failed + 1 ))
     fi
+    rm -rf "$home"
 done
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace MyApplication.Tests
 {
-    // Course files (export, load, .mae key), publishing, backup and restore, updates and online courses.
+    // Course files (export, load, the published file's key), publishing, backup and restore, updates and online courses.
     public class CourseFileTests : IDisposable
     {
         private static MainForm mainForm;
@@ -76,9 +76,11 @@ namespace MyApplication.Tests
         }
 
         [Fact]
-        public void MaeFileIsRefusedAtItsKeyAndImportsNothing()
+        public void PublishedFileIsRefusedAtItsKeyWhateverItsNameAndImportsNothing()
         {
-            string path = Publish(NewCourse("Sold", 0), "sold.mae");
+            string published = Publish(NewCourse("Sold", 0), "sold.mae");
+            string path = Path.ChangeExtension(published, ".maf");
+            File.Move(published, path);
             int courses = CourseCount();
             using (LoadCourseForm form = new LoadCourseForm())
             {
@@ -166,6 +168,17 @@ namespace MyApplication.Tests
                     MemoBase.OpenConnection();
                 }
             }
+        }
+
+        [Fact]
+        public void RestoreOfAFileThatIsNoDatabaseLeavesTheProgramOnItsOwnData()
+        {
+            string notADatabase = Path.Combine(folder, "x.db");
+            File.WriteAllText(notADatabase, "this is not a database");
+            int courses = CourseCount();
+            List<string> texts = Click("restoreFromBackupToolStripMenuItem", DialogResult.Yes, notADatabase);
+            Assert.Equal(new[] { "Cannot open this file !", "Improper file !" }, texts.Skip(1));
+            Assert.Equal(courses, CourseCount());
         }
 
         [Fact]
@@ -306,7 +319,7 @@ namespace MyApplication.Tests
 
         private static ToolStripMenuItem Menu(MainForm form, string name)
         {
-            return (ToolStripMenuItem)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return TestStart.Field<ToolStripMenuItem>(form, name);
         }
 
         private static List<string> Click(string menuItem, DialogResult answer, string path)
@@ -332,14 +345,14 @@ namespace MyApplication.Tests
                     answered.Add(form);
                     if (form.GetType().Name == "MessageBoxForm")
                     {
-                        texts.Add((string)Field(form.GetType(), form, "msgbox_text"));
+                        texts.Add(TestStart.Field<string>(form, "msgbox_text"));
                         form.DialogResult = answer;
                     }
                     else if (form.GetType().Name == "DialogForm")
                     {
-                        object dialog = Field(form.GetType(), form, "owner");
-                        ((ComboBox)Field(typeof(FileDialog), dialog, "fileNameComboBox")).Text = path;
-                        ((Button)Field(typeof(FileDialog), dialog, "openSaveButton")).PerformClick();
+                        object dialog = TestStart.Field<object>(form, "owner");
+                        TestStart.Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                        TestStart.Field<Button>(dialog, "openSaveButton").PerformClick();
                     }
                 }
             };
@@ -353,11 +366,6 @@ namespace MyApplication.Tests
                 timer.Dispose();
             }
             return texts;
-        }
-
-        private static object Field(Type type, object target, string name)
-        {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         // The update-server stand-in (stubs/UpdateServer) on a free loopback port, serving folder; the setting points at it.

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -27,11 +26,6 @@ namespace MyApplication.Tests
             XtraScrollableControl shown = new XtraScrollableControl();
             DisplayExerciseClass.displayExercise(shown, exerciseId, mode, click, null);
             return shown.Controls.OfType<T>().Single();
-        }
-
-        private static void click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private static DropListElement capitalsDropList(CurrentMode mode)
@@ -116,7 +110,7 @@ namespace MyApplication.Tests
             Assert.Equal(new[] { "I", "am", "here" }, form.rightAnswersListBox.Items.Cast<DragAndDropElementItem>().Select(i => i.Text));
             Assert.Equal(new[] { "here", "am", "I" }, form.defaultOrderedAnswersListBox.Items.Cast<DragAndDropElementItem>().Select(i => i.Text));
 
-            click(shown.flowLayoutPanel.Controls[1]);
+            TestStart.Click(shown.flowLayoutPanel.Controls[1]);
             Assert.Same(shown, clicked);
         }
 
@@ -184,7 +178,7 @@ namespace MyApplication.Tests
                 window.Controls.Add(shown);
                 window.Show();
                 TestStart.Answer<NoteElementForm>(f => { text = f.extendedRichTextBox.Text; f.Close(); });
-                click(shown.infoButton);
+                TestStart.Click(shown.infoButton);
             }
             Assert.Equal("The Eiffel Tower is in Paris.", text.Trim());
         }

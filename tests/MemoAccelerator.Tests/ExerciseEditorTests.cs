@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,10 +38,10 @@ namespace MyApplication.Tests
                 Call(form, "workSpaceScrollableControl_Click", null, EventArgs.Empty);
                 Assert.Null(Selected(form));
                 string[] path = part.Split('#');
-                Control inner = (Control)Get(element, path[0]);
-                Click(path.Length > 1 ? inner.Controls[0] : inner);
+                Control inner = TestStart.Field<Control>(element, path[0]);
+                TestStart.Click(path.Length > 1 ? inner.Controls[0] : inner);
                 Assert.Same(element, Selected(form));
-                ComboBoxEdit list = (ComboBoxEdit)Get(form, "availableElementsComboBox");
+                ComboBoxEdit list = TestStart.Field<ComboBoxEdit>(form, "availableElementsComboBox");
                 list.SelectedIndex = 0;
                 Assert.Null(Selected(form));
                 list.SelectedIndex = 1;
@@ -56,22 +58,22 @@ namespace MyApplication.Tests
                 Ichangable second = Place(form, 1, 100, 200);
                 Call(form, "selectElement", first);
                 Rectangle before = first.getLocationAndSize();
-                Press(form, "moveRightButton");
-                Press(form, "moveDownButton");
+                TestStart.Press(form, "moveRightButton");
+                TestStart.Press(form, "moveDownButton");
                 Assert.Equal(new Point(before.Left + 1, before.Top + 1), first.getLocationAndSize().Location);
                 Control.ControlCollection controls = form.workSpaceScrollableControl.Controls;
-                Press(form, "bringToFrontButton");
+                TestStart.Press(form, "bringToFrontButton");
                 Assert.Equal(0, controls.IndexOf(first.getParentControl()));
-                Press(form, "sendToBackButton");
+                TestStart.Press(form, "sendToBackButton");
                 Assert.Equal(controls.Count - 1, controls.IndexOf(first.getParentControl()));
 
-                AnswerMessage(DialogResult.No);
+                TestStart.AnswerMessageBox(DialogResult.No);
                 Call(form, "ItemEditorForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
                 Assert.Contains(first.getParentControl(), controls.Cast<Control>());
-                AnswerMessage(DialogResult.Yes);
+                TestStart.AnswerMessageBox(DialogResult.Yes);
                 Call(form, "ItemEditorForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
                 Assert.DoesNotContain(first.getParentControl(), controls.Cast<Control>());
-                Assert.Equal(2, ((ComboBoxEdit)Get(form, "availableElementsComboBox")).Properties.Items.Count);
+                Assert.Equal(2, TestStart.Field<ComboBoxEdit>(form, "availableElementsComboBox").Properties.Items.Count);
                 Assert.Contains(second.getParentControl(), controls.Cast<Control>());
             }
         }
@@ -91,7 +93,7 @@ namespace MyApplication.Tests
                     Call(dialog, "btnAdd_Click", null, EventArgs.Empty);
                     dialog.setVirtualKeyboardById(keyboardId);
                     dialog.hintText.Text = "a city";
-                    Press(dialog, "okButton");
+                    TestStart.Press(dialog, "okButton");
                 });
                 text.activateEditForm();
                 DisplayExerciseClass.saveExerciseFromScrollableControl(form.workSpaceScrollableControl, ownerId);
@@ -120,37 +122,52 @@ namespace MyApplication.Tests
             }
             using (ItemEditorForm form = OpenEditor())
             {
-                ToolStripComboBox templates = (ToolStripComboBox)Get(form, "selectTemplateComboBox");
+                ToolStripComboBox templates = TestStart.Field<ToolStripComboBox>(form, "selectTemplateComboBox");
                 templates.SelectedItem = templates.Items.Cast<ComboItemString>().Single(item => item.Id == templateId);
-                AnswerMessage(DialogResult.Yes);
+                TestStart.AnswerMessageBox(DialogResult.Yes);
                 Call(form, "loadFromTemplateButton_Click", null, EventArgs.Empty);
                 Assert.Equal("Translate:", form.workSpaceScrollableControl.Controls.OfType<LabelElement>().Single().label.Text);
             }
             using (TemplatesManagerForm manager = new TemplatesManagerForm())
             {
                 manager.Show();
-                ListBoxControl list = (ListBoxControl)Get(manager, "templatesListBox");
+                ListBoxControl list = TestStart.Field<ListBoxControl>(manager, "templatesListBox");
                 list.SelectedItem = list.Items.Cast<IDListItem>().Single(item => item.Id == templateId);
                 bool keptOpenWithoutName = false;
                 TestStart.Answer<ItemEditorForm>(editor =>
                 {
                     editor.templateNameTextBox.Text = " ";
-                    AnswerMessage(DialogResult.OK);
-                    Press(editor, "btnOk");
+                    TestStart.AnswerMessageBox(DialogResult.OK);
+                    TestStart.Press(editor, "btnOk");
                     keptOpenWithoutName = editor.Visible;
                     editor.templateNameTextBox.Text = "Words 2";
-                    Press(editor, "btnOk");
+                    TestStart.Press(editor, "btnOk");
                 });
                 Call(manager, "editButton_Click", null, EventArgs.Empty);
                 Assert.True(keptOpenWithoutName);
                 Assert.Equal("Words 2", MemoBase.ExecuteNonQueryAndGetString("SELECT TEMPLATENAME FROM PSTEMPLATES WHERE ID='" + templateId + "'"));
                 Assert.Equal(1, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSELEMENTS WHERE OWNERID='" + (-templateId) + "'"));
 
-                AnswerMessage(DialogResult.Yes);
+                TestStart.AnswerMessageBox(DialogResult.Yes);
                 Call(manager, "deleteButton_Click", null, EventArgs.Empty);
             }
             Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSTEMPLATES WHERE ID='" + templateId + "'"));
             Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSELEMENTS WHERE OWNERID='" + (-templateId) + "'"));
+            Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSLABELELEMENTS WHERE DISPLAYEDTEXT='Translate:'"));
+        }
+
+        [Fact]
+        public void PropertyGridOffersTheEditorOfTheCheckBoxGroupDropListAndDragAndDrop()
+        {
+            using (ItemEditorForm form = OpenEditor())
+            {
+                foreach (int kind in new[] { 4, 5, 6 })
+                {
+                    Place(form, kind, 100, 50 * kind);
+                    object shown = TestStart.Field<PropertyGrid>(form, "elementPropertyGrid").SelectedObject;
+                    Assert.NotNull(TypeDescriptor.GetProperties(shown)["Editor"].GetEditor(typeof(UITypeEditor)));
+                }
+            }
         }
 
         [Fact]
@@ -165,7 +182,7 @@ namespace MyApplication.Tests
                 settings.SnapToGrid = false;
                 using (SnapToleranceForm dialog = new SnapToleranceForm())
                 {
-                    SpinEdit spin = (SpinEdit)Get(dialog, "toleranceSpinEdit");
+                    SpinEdit spin = TestStart.Field<SpinEdit>(dialog, "toleranceSpinEdit");
                     Assert.Equal(1m, spin.Value);
                     spin.Value = 20;
                     Call(dialog, "okButton_Click", null, EventArgs.Empty);
@@ -173,7 +190,7 @@ namespace MyApplication.Tests
                 Assert.Equal(20, settings.SnapTolerance);
                 using (ItemEditorForm form = OpenEditor())
                 {
-                    ((ToolStripButton)Get(form, "snapToGridButton")).PerformClick();
+                    TestStart.Field<ToolStripButton>(form, "snapToGridButton").PerformClick();
                     Assert.True(settings.SnapToGrid);
                     Assert.Equal(new Point(120, 140), Place(form, 1, 133, 147).getLocationAndSize().Location);
                 }
@@ -195,16 +212,16 @@ namespace MyApplication.Tests
                     LabelElement label = (LabelElement)Place(form, 1, 50, 50);
                     label.labelElementProperties.TextSize = 14;
                     label.labelElementProperties.Width = 200;
-                    Press(form, "copyElementButton");
+                    TestStart.Press(form, "copyElementButton");
                     TextElement text = (TextElement)Place(form, 2, 50, 100);
                     int width = text.textElementProperties.Width;
-                    Press(form, "pasteElementButton");
+                    TestStart.Press(form, "pasteElementButton");
                     Assert.Equal(14, text.textElementProperties.TextSize);
                     Assert.Equal(width, text.textElementProperties.Width);
 
                     Ichangable image = Place(form, 8, 50, 150);
                     image.setSize(60, 50);
-                    Press(form, "setDefaultStyle");
+                    TestStart.Press(form, "setDefaultStyle");
                     Assert.Equal(new Size(60, 50), Place(form, 8, 200, 150).getLocationAndSize().Size);
                 }
             }
@@ -228,7 +245,7 @@ namespace MyApplication.Tests
             {
                 AddRightItem(radios, "Paris", "The correct answer (only one)");
                 AddRightItem(radios, "Rome", "The correct answer (only one)");
-                CheckedListBoxControl list = (CheckedListBoxControl)Get(radios, "checkedListBoxControl");
+                CheckedListBoxControl list = TestStart.Field<CheckedListBoxControl>(radios, "checkedListBoxControl");
                 Assert.Equal(new object[] { "Rome" }, list.Items.Cast<CheckedListBoxItem>().Where(item => item.CheckState == CheckState.Checked).Select(item => item.Value));
             }
         }
@@ -261,8 +278,8 @@ namespace MyApplication.Tests
                             library.DialogResult = DialogResult.OK;
                         });
                         Call(dialog, "loadImageButton_Click", null, EventArgs.Empty);
-                        shownName = ((TextEdit)Get(dialog, "imageNameTextEdit")).Text;
-                        Press(dialog, "okButton");
+                        shownName = TestStart.Field<TextEdit>(dialog, "imageNameTextEdit").Text;
+                        TestStart.Press(dialog, "okButton");
                     });
                     image.activateEditForm();
                     Assert.Equal("ball", shownName);
@@ -284,7 +301,7 @@ namespace MyApplication.Tests
             using (PlayerForm player = new PlayerForm())
             {
                 player.Init(audio);
-                ProgressBarControl bar = (ProgressBarControl)Get(player, "positionProgressBar");
+                ProgressBarControl bar = TestStart.Field<ProgressBarControl>(player, "positionProgressBar");
                 Assert.Equal(50, bar.Position);
                 Call(player, "pauseButton_Click", null, EventArgs.Empty);
                 Call(player, "playButton_Click", null, EventArgs.Empty);
@@ -305,7 +322,7 @@ namespace MyApplication.Tests
             {
                 ItemEditorForm form = OpenEditor();
                 form.Size = new Size(900, 700);
-                SplitContainerControl split = (SplitContainerControl)Get(form, "splitContainerControl1");
+                SplitContainerControl split = TestStart.Field<SplitContainerControl>(form, "splitContainerControl1");
                 split.SplitterDistance = split.SplitterDistance - 40;
                 int position = split.SplitterPosition;
                 form.Close();
@@ -343,7 +360,7 @@ namespace MyApplication.Tests
         // the user's way: the element kind chosen in the toolbox, then a click on the workspace at (x, y)
         private static Ichangable Place(ItemEditorForm form, int kind, int x, int y)
         {
-            ((ImageListBoxControl)Get(form, "elementsImageListBoxControl")).SelectedIndex = kind;
+            TestStart.Field<ImageListBoxControl>(form, "elementsImageListBoxControl").SelectedIndex = kind;
             Point point = form.PointToClient(form.workSpaceScrollableControl.PointToScreen(new Point(x, y)));
             Call(form, "ItemEditorForm_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
             return Selected(form);
@@ -351,7 +368,7 @@ namespace MyApplication.Tests
 
         private static Ichangable Selected(ItemEditorForm form)
         {
-            return ((DynamicEditor.ManipulatingClass)Get(form, "manipulator")).getSelectedElement();
+            return TestStart.Field<DynamicEditor.ManipulatingClass>(form, "manipulator").getSelectedElement();
         }
 
         private static void AddRightItem(Form dialog, string text, string wording)
@@ -359,11 +376,11 @@ namespace MyApplication.Tests
             string shownWording = null;
             TestStart.Answer<EditCheckBoxItemForm>(item =>
             {
-                ((TextEdit)Get(item, "valueTextEdit")).Text = text;
-                CheckEdit correct = (CheckEdit)Get(item, "correctCheckEdit");
+                TestStart.Field<TextEdit>(item, "valueTextEdit").Text = text;
+                CheckEdit correct = TestStart.Field<CheckEdit>(item, "correctCheckEdit");
                 shownWording = correct.Properties.Caption;
                 correct.Checked = true;
-                Press(item, "okButton");
+                TestStart.Press(item, "okButton");
             });
             Call(dialog, "btnAdd_Click", null, EventArgs.Empty);
             Assert.Equal(wording, shownWording);
@@ -373,48 +390,11 @@ namespace MyApplication.Tests
         {
             TestStart.Answer<EditStringForm>(dialog =>
             {
-                AnswerMessage(DialogResult.OK);
-                Press(dialog, "okButton");
-                ((TextEdit)Get(dialog, "valueTextEdit")).Text = value;
-                Press(dialog, "okButton");
+                TestStart.AnswerMessageBox(DialogResult.OK);
+                TestStart.Press(dialog, "okButton");
+                TestStart.Field<TextEdit>(dialog, "valueTextEdit").Text = value;
+                TestStart.Press(dialog, "okButton");
             });
-        }
-
-        // answers the next message box (Mono's MessageBox is a Form of its own type)
-        private static void AnswerMessage(DialogResult answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
-                if (box == null) return;
-                timer.Stop();
-                box.DialogResult = answer;
-            };
-            timer.Start();
-        }
-
-        // a click on the named button as the user makes it (PerformClick skips buttons that take no focus)
-        private static void Press(object owner, string name)
-        {
-            object button = Get(owner, name);
-            if (button is ToolStripItem) ((ToolStripItem)button).PerformClick();
-            else Click((Control)button);
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        private static object Get(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null) return field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         private static object Call(object owner, string name, params object[] args)

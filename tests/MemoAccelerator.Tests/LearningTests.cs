@@ -49,7 +49,7 @@ namespace MyApplication.Tests
 
             grid.ClearSelection();
             Row(grid, first).Selected = true;
-            Click(Find<DropDownButton>(plan, "courseDownButton"));
+            TestStart.Click(Find<DropDownButton>(plan, "courseDownButton"));
             Assert.Equal(new[] { second, first }, ActiveCourses());
 
             TestStart.Answer<NewBaseForm>(form =>
@@ -104,7 +104,7 @@ namespace MyApplication.Tests
                         rows.Add(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray());
                     form.Close();
                 });
-                Click(Find<DropDownButton>(learning, "historyButton"));
+                TestStart.Click(Find<DropDownButton>(learning, "historyButton"));
             }, null);
 
             Assert.Equal(new[] { new[] { "history", "h2", "VERY GOOD" }, new[] { "history", "h1", "BAD" } }, rows);
@@ -281,12 +281,6 @@ namespace MyApplication.Tests
         {
             typeof(StudyPlanForm).GetMethod("dataGridView_CellContentClick_1", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(plan, new object[] { grid, new DataGridViewCellEventArgs(column, Row(grid, courseId).Index) });
-        }
-
-        // A click on a button that takes no focus (PerformClick passes those by), when it is enabled.
-        private static void Click(Control button)
-        {
-            if (button.Enabled) typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

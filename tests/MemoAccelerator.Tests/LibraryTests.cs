@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -27,52 +26,19 @@ namespace MyApplication.Tests
             Directory.Delete(folder, true);
         }
 
-        private static object Field(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null) return field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        // A user's click on the form's button (OnClick, as a click does, also for buttons that take no focus).
-        private static void Click(object owner, string button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(owner, button), new object[] { EventArgs.Empty });
-        }
-
         // Answers Mono's file or folder dialog when it shows: types the file name, or keeps SelectedPath, and confirms.
         private static void AnswerDialog(CommonDialog dialog, string fileName)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form form = (Form)Field(dialog, "form");
+                Form form = TestStart.Field<Form>(dialog, "form");
                 if (form == null || !form.Visible) return;
                 timer.Stop();
-                if (fileName != null) ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
-                ((Button)Field(dialog, dialog is FileDialog ? "openSaveButton" : "okButton")).PerformClick();
+                if (fileName != null) TestStart.Field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                TestStart.Field<Button>(dialog, dialog is FileDialog ? "openSaveButton" : "okButton").PerformClick();
             };
             timer.Start();
-        }
-
-        // Presses the button of the next message box (Mono's MessageBoxForm) and keeps its text.
-        private static string[] AnswerMessageBox(string button)
-        {
-            string[] text = new string[1];
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                timer.Stop();
-                text[0] = (string)Field(box, "msgbox_text");
-                ((Button[])Field(box, "buttons")).First(b => b != null && b.Text.Replace("&", "") == button).PerformClick();
-            };
-            timer.Start();
-            return text;
         }
 
         // A new course with one exercise whose element of the given kind uses the item; returns the course.
@@ -90,7 +56,7 @@ namespace MyApplication.Tests
         {
             picker.Show();
             Assert.Equal(new[] { itemId }, list.Items.Cast<ImageListBoxItem>().Select(i => ((IDListItem)i.Value).Id));
-            Click(picker, "okButton");
+            TestStart.Press(picker, "okButton");
             Assert.Equal(DialogResult.OK, picker.DialogResult);
             Assert.Equal(itemId, Selected(list).Id);
         }
@@ -98,17 +64,17 @@ namespace MyApplication.Tests
         // Imports the file through the manager's import button and its file dialog; returns the new item, selected.
         private static int Import(Form form, string importButton, ImageListBoxControl list, string path)
         {
-            AnswerDialog((CommonDialog)Field(form, "openFileDialog"), path);
-            Click(form, importButton);
+            AnswerDialog(TestStart.Field<CommonDialog>(form, "openFileDialog"), path);
+            TestStart.Press(form, importButton);
             return Selected(list).Id;
         }
 
         // Saves the selected items through the save button, choosing the folder in its folder dialog.
         private static void SaveTo(Form form, string path)
         {
-            ((FolderBrowserDialog)Field(form, "folderBrowserDialog")).SelectedPath = path;
-            AnswerDialog((CommonDialog)Field(form, "folderBrowserDialog"), null);
-            Click(form, "saveButton");
+            TestStart.Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = path;
+            AnswerDialog(TestStart.Field<CommonDialog>(form, "folderBrowserDialog"), null);
+            TestStart.Press(form, "saveButton");
         }
 
         private static IDListItem Selected(ImageListBoxControl list)
@@ -128,14 +94,14 @@ namespace MyApplication.Tests
                 form.Show();
                 int imageId = Import(form, "btnImport", form.imageListBox, Path.Combine(folder, name + ".png"));
                 Assert.Equal(name, MemoBase.ExecuteNonQueryAndGetString("SELECT IMAGENAME FROM PSIMAGES WHERE ID='" + imageId + "'"));
-                Assert.Equal(new Size(40, 30), ((PictureBox)Field(form, "previewPictureBox")).Image.Size);
+                Assert.Equal(new Size(40, 30), TestStart.Field<PictureBox>(form, "previewPictureBox").Image.Size);
 
-                TestStart.Answer<ShowImageForm>(show => { Assert.Equal(new Size(40, 30), ((PictureBox)Field(show, "imagePictureBox")).Size); show.Close(); });
-                Click(form, "previewPictureBox");
-                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = name + "-renamed"; Click(change, "okButton"); });
-                Click(form, "btnChangeName");
+                TestStart.Answer<ShowImageForm>(show => { Assert.Equal(new Size(40, 30), TestStart.Field<PictureBox>(show, "imagePictureBox").Size); show.Close(); });
+                TestStart.Press(form, "previewPictureBox");
+                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = name + "-renamed"; TestStart.Press(change, "okButton"); });
+                TestStart.Press(form, "btnChangeName");
                 Assert.Equal(name + "-renamed", Selected(form.imageListBox).Text);
-                AnswerMessageBox("Yes");
+                TestStart.AnswerMessageBox(DialogResult.Yes);
                 SaveTo(form, folder);
                 Assert.True(File.Exists(Path.Combine(folder, name + "-renamed.png")));
 
@@ -165,7 +131,7 @@ namespace MyApplication.Tests
                 form.Show();
                 int soundId = Import(form, "importButton", form.soundListBox, Path.Combine(folder, name + ".wav"));
                 Assert.Equal(name, Selected(form.soundListBox).Text);
-                Click(form, "playButton");
+                TestStart.Press(form, "playButton");
                 Assert.Equal(wav, File.ReadAllBytes(ProgramParameters.WindowsMediaPlayer.URL));
                 SaveTo(form, Directory.CreateDirectory(Path.Combine(folder, "out")).FullName);
                 Assert.Equal(wav, File.ReadAllBytes(Path.Combine(folder, "out", name + ".wav")));
@@ -173,8 +139,8 @@ namespace MyApplication.Tests
                 form.Init(CourseUsing(9, "PSPLAYELEMENTS", "SOUNDID", soundId), soundId);
                 int playId = MemoBase.ExecuteNonQueryAndGetInt("SELECT MAX(ID) FROM PSPLAYELEMENTS");
                 Assert.Equal(2, ((ImageListBoxItem)form.soundListBox.SelectedItem).ImageIndex);
-                string[] question = AnswerMessageBox("Yes");
-                Click(form, "deleteButton");
+                string[] question = TestStart.AnswerMessageBox(DialogResult.Yes);
+                TestStart.Press(form, "deleteButton");
                 Assert.Contains("used in exercises", question[0]);
                 Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSSOUNDS WHERE ID='" + soundId + "'"));
                 Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT SOUNDID FROM PSPLAYELEMENTS WHERE ID='" + playId + "'"));
@@ -195,20 +161,20 @@ namespace MyApplication.Tests
                     note.noteNameTextEdit.Text = name;
                     note.extendedRichTextBox.Text = "Paris is the capital of France.";
                     note.extendedRichTextBox.BackColor = Color.LightBlue;
-                    Click(note, "okButton");
+                    TestStart.Press(note, "okButton");
                 });
-                Click(form, "simpleButton1");
+                TestStart.Press(form, "simpleButton1");
                 int noteId = Selected(form.noteListBox).Id;
                 Assert.Equal(name, Selected(form.noteListBox).Text);
                 Assert.Equal(Color.LightBlue.ToArgb(), MemoBase.ExecuteNonQueryAndGetInt("SELECT BACKGROUNDCOLOR FROM PSNOTES WHERE ID='" + noteId + "'"));
 
                 string path = Path.Combine(folder, name + ".txt");
-                AnswerDialog((CommonDialog)Field(form, "saveFileDialog"), path);
-                Click(form, "saveButton");
+                AnswerDialog(TestStart.Field<CommonDialog>(form, "saveFileDialog"), path);
+                TestStart.Press(form, "saveButton");
                 Assert.Equal("Paris is the capital of France.", File.ReadAllText(path).Trim());
-                AnswerDialog((CommonDialog)Field(form, "openFileDialog"), path);
-                TestStart.Answer<NoteElementForm>(note => { note.noteNameTextEdit.Text = name + "-copy"; Click(note, "okButton"); });
-                Click(form, "btnImport");
+                AnswerDialog(TestStart.Field<CommonDialog>(form, "openFileDialog"), path);
+                TestStart.Answer<NoteElementForm>(note => { note.noteNameTextEdit.Text = name + "-copy"; TestStart.Press(note, "okButton"); });
+                TestStart.Press(form, "btnImport");
                 Assert.Equal(name + "-copy", Selected(form.noteListBox).Text);
                 Assert.Contains("Paris is the capital of France.", System.Text.Encoding.UTF8.GetString(MemoBase.LoadPicture("PSNOTES", Selected(form.noteListBox).Id, "NOTEDATA")));
             }
@@ -228,23 +194,23 @@ namespace MyApplication.Tests
             {
                 form.HideCancelButton();
                 form.Show();
-                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = "Deutsch"; Click(change, "okButton"); });
-                Click(form, "addKeyboardButton");
-                ListBoxControl keyboards = (ListBoxControl)Field(form, "keyboardsListBox");
+                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = "Deutsch"; TestStart.Press(change, "okButton"); });
+                TestStart.Press(form, "addKeyboardButton");
+                ListBoxControl keyboards = TestStart.Field<ListBoxControl>(form, "keyboardsListBox");
                 int keyboardId = ((IDListItem)keyboards.SelectedItem).Id;
                 Assert.Equal("Deutsch", MemoBase.ExecuteNonQueryAndGetString("SELECT NAME FROM PSVIRTUALKEYBOARDS WHERE ID='" + keyboardId + "'"));
-                TextEdit key = (TextEdit)Field(form, "keyTextEdit");
-                ListBoxControl keys = (ListBoxControl)Field(form, "keysListBox");
+                TextEdit key = TestStart.Field<TextEdit>(form, "keyTextEdit");
+                ListBoxControl keys = TestStart.Field<ListBoxControl>(form, "keysListBox");
                 foreach (string character in new[] { "a", "o", "u", "ss" })
                 {
                     key.Text = character;
-                    Click(form, "addKeyButton");
+                    TestStart.Press(form, "addKeyButton");
                 }
                 keys.SelectedIndex = 2;
-                Click(form, "moveUpKeyButton");
+                TestStart.Press(form, "moveUpKeyButton");
                 keys.SelectedIndex = 0;
                 key.Text = "ä";
-                Click(form, "editKeyButton");
+                TestStart.Press(form, "editKeyButton");
                 Assert.Equal(new[] { "ä", "u", "o" }, keys.Items.Cast<IDListItem>().Select(i => i.Text));
 
                 TextElement textElement = new TextElement();
@@ -264,11 +230,11 @@ namespace MyApplication.Tests
                 TestStart.Answer<ChangeNameForm>(change =>
                 {
                     change.teName.Text = " ";
-                    message = AnswerMessageBox("OK");
-                    Click(change, "okButton");
-                    TestStart.Answer<ChangeNameForm>(again => { again.teName.Text = "Typed again"; Click(again, "okButton"); });
+                    message = TestStart.AnswerMessageBox(DialogResult.OK);
+                    TestStart.Press(change, "okButton");
+                    TestStart.Answer<ChangeNameForm>(again => { again.teName.Text = "Typed again"; TestStart.Press(again, "okButton"); });
                 });
-                Click(form, "addKeyboardButton");
+                TestStart.Press(form, "addKeyboardButton");
             }
             Assert.Contains("cannot be empty", message[0]);
             Assert.Equal(keyboards + 1, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSVIRTUALKEYBOARDS"));

@@ -37,7 +37,7 @@ namespace MyApplication.Tests
             int folderId = Int("SELECT ID FROM PSSTRUCTURE WHERE FOLDERNAME='T7 folder' AND USERID='" + ProgramParameters.LoggedUserId + "'");
             Answer<NewBaseForm>(form =>
             {
-                form.learningGroupSpinEdit.Value = 7;
+                ((NumericUpDown)form.learningGroupSpinEdit.Controls[0]).Text = "7"; // typed, not stepped
                 form.descriptionRichTextBox.Text = "About T7";
                 Fill(form, "nameTextEdit", "T7 course");
             });
@@ -68,10 +68,10 @@ namespace MyApplication.Tests
             mainForm.coursesTreeView.SelectedNode = mainForm.coursesTreeView.Nodes[0];
             Answer<NewBaseForm>(form =>
             {
-                AnswerMessageBox(DialogResult.OK);
-                Press(form, "okButton");
+                TestStart.AnswerMessageBox(DialogResult.OK);
+                TestStart.Press(form, "okButton");
                 Assert.Equal(DialogResult.None, form.DialogResult);
-                Press(form, "cancelButton");
+                TestStart.Press(form, "cancelButton");
             });
             Call(mainForm, "addBaseToolStripMenuItem_Click", null, null);
             Assert.Equal(courses, Int("SELECT COUNT(ID) FROM PSBASES"));
@@ -88,12 +88,12 @@ namespace MyApplication.Tests
             Assert.Equal("Selected course:", mainForm.toolStripLabel1.Text);
             Assert.Equal("T7 panels ", mainForm.toolStripLabel2.Text);
             Assert.Equal("1 / 2", mainForm.toolStripLabel4.Text);
-            Assert.Equal("2", Field<Label>(mainForm, "courseInformationExercisesCountLabel").Text);
+            Assert.Equal("2", TestStart.Field<Label>(mainForm, "courseInformationExercisesCountLabel").Text);
 
             mainForm.coursesTreeView.SelectedNode = mainForm.coursesTreeView.Nodes[0];
             Assert.Equal("Selected folder:", mainForm.toolStripLabel1.Text);
             Assert.Equal(Int("SELECT COUNT(ID) FROM PSBASES WHERE ACTIVE='1' AND USERID='" + ProgramParameters.LoggedUserId + "'").ToString(),
-                Field<Label>(mainForm, "allCursesInformationActiveCoursesLabel").Text);
+                TestStart.Field<Label>(mainForm, "allCursesInformationActiveCoursesLabel").Text);
             Assert.Equal("", mainForm.toolStripLabel4.Text);
         }
 
@@ -120,7 +120,7 @@ namespace MyApplication.Tests
                 });
                 Call(mainForm, "addExerciseButton_Click", null, null);
             }
-            TreeView index = Field<TreeView>(mainForm, "indexTreeView");
+            TreeView index = TestStart.Field<TreeView>(mainForm, "indexTreeView");
             Assert.Equal(new[] { "T7 one", "T7 two", "T7 three" }, index.Nodes.Cast<TreeNode>().Select(node => node.Text));
             Assert.Equal("3 / 3", mainForm.toolStripLabel4.Text);
 
@@ -152,23 +152,23 @@ namespace MyApplication.Tests
             ShowCourse(firstId);
             Answer<SearchForm>(form =>
             {
-                Field<Control>(form, "searchTextEdit").Text = "T7 word";
-                Press(form, "searchButton");
-                Assert.Single(Field<ListView>(form, "resultsListView").Items);
-                Field<CheckEdit>(form, "onlyCourseCheckEdit").Checked = false;
-                Press(form, "searchButton");
-                Field<ListView>(form, "resultsListView").Items.Cast<ListViewItem>().Single(item => item.Text == "T7 wordy").Selected = true;
-                Press(form, "okButton");
+                TestStart.Field<Control>(form, "searchTextEdit").Text = "T7 word";
+                TestStart.Press(form, "searchButton");
+                Assert.Single(TestStart.Field<ListView>(form, "resultsListView").Items);
+                TestStart.Field<CheckEdit>(form, "onlyCourseCheckEdit").Checked = false;
+                TestStart.Press(form, "searchButton");
+                TestStart.Field<ListView>(form, "resultsListView").Items.Cast<ListViewItem>().Single(item => item.Text == "T7 wordy").Selected = true;
+                TestStart.Press(form, "okButton");
             });
             Call(mainForm, "searchExerciseButton_Click", null, null);
             Assert.Equal(secondId, ((BaseTreeNode)mainForm.coursesTreeView.SelectedNode).BaseId);
-            Assert.Equal(chosenId, ((IDTreeNode)Field<TreeView>(mainForm, "indexTreeView").SelectedNode).Id);
+            Assert.Equal(chosenId, ((IDTreeNode)TestStart.Field<TreeView>(mainForm, "indexTreeView").SelectedNode).Id);
 
             using (SearchForm learningSearch = new SearchForm())
             {
                 learningSearch.Init(firstId, "T7 search A", true);
                 learningSearch.Show();
-                Assert.False(Field<Control>(learningSearch, "okButton").Visible);
+                Assert.False(TestStart.Field<Control>(learningSearch, "okButton").Visible);
             }
         }
 
@@ -210,7 +210,7 @@ namespace MyApplication.Tests
 
             using (ManagerForm manager = OpenManager(sourceId))
             {
-                TreeView index = Field<TreeView>(manager, "indexTreeView");
+                TreeView index = TestStart.Field<TreeView>(manager, "indexTreeView");
 
                 Answer<ExercisePreviewForm>(form =>
                 {
@@ -259,7 +259,7 @@ namespace MyApplication.Tests
             Exercise(sourceId, "T7 kept", 1);
             using (ManagerForm manager = OpenManager(sourceId))
             {
-                AnswerMessageBox(DialogResult.OK);
+                TestStart.AnswerMessageBox(DialogResult.OK);
                 DropAllOn(manager, targetId);
             }
             Assert.Equal(0, Int("SELECT COUNT(ID) FROM PSEXERCISES WHERE BASEID='" + targetId + "'"));
@@ -319,28 +319,28 @@ namespace MyApplication.Tests
             ManagerForm manager = new ManagerForm();
             manager.Show();
             manager.initialize();
-            Field<BasesTreeView>(manager, "basesTreeView").setBase(courseId);
+            TestStart.Field<BasesTreeView>(manager, "basesTreeView").setBase(courseId);
             return manager;
         }
 
         // Checks all the manager's exercises and drops them on the course targetId.
         private static void DropAllOn(ManagerForm manager, int targetId)
         {
-            TreeView courses = Field<TreeView>(manager, "coursesTreeView");
+            TreeView courses = TestStart.Field<TreeView>(manager, "coursesTreeView");
             Call(manager, "selectAllButton_Click", null, null);
-            Call(manager, "coursesTreeView_DragDrop", null, DropOn(courses, Node(courses.Nodes[0], targetId), Field<TreeView>(manager, "indexTreeView").Nodes[0], 5));
+            Call(manager, "coursesTreeView_DragDrop", null, DropOn(courses, Node(courses.Nodes[0], targetId), TestStart.Field<TreeView>(manager, "indexTreeView").Nodes[0], 5));
         }
 
         private static void Confirm(object owner, string handler)
         {
-            AnswerMessageBox(DialogResult.Yes);
+            TestStart.AnswerMessageBox(DialogResult.Yes);
             Call(owner, handler, null, null);
         }
 
         private static void ShowCourse(int courseId)
         {
-            Field<BasesTreeView>(mainForm, "basesTreeView").initialize();
-            Field<BasesTreeView>(mainForm, "basesTreeView").setBase(courseId);
+            TestStart.Field<BasesTreeView>(mainForm, "basesTreeView").initialize();
+            TestStart.Field<BasesTreeView>(mainForm, "basesTreeView").setBase(courseId);
         }
 
         private static int Course(string name, int permissions)
@@ -380,46 +380,15 @@ namespace MyApplication.Tests
             return new DragEventArgs(new DataObject(dragged), 0, point.X, point.Y, DragDropEffects.Copy, DragDropEffects.Copy);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         private static void Call(object owner, string name, params object[] args)
         {
             owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
-        // A click as the user makes it (PerformClick ignores buttons that take no focus).
-        private static void Press(Form form, string button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
-        }
-
         private static void Fill(Form form, string textEdit, string text)
         {
-            Field<Control>(form, textEdit).Text = text;
-            Press(form, "okButton");
-        }
-
-        // Answers the next message box (Windows Forms' own, which XtraMessageBox shows) with the given button.
-        private static void AnswerMessageBox(DialogResult result)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.GetType().Name == "MessageBoxForm" && form.Visible)
-                    {
-                        timer.Stop();
-                        form.DialogResult = result;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+            TestStart.Field<Control>(form, textEdit).Text = text;
+            TestStart.Press(form, "okButton");
         }
     }
 }

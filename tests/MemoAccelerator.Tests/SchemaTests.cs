@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,23 +30,6 @@ namespace MyApplication.Tests
             Assert.Equal("", information.UserNameEncoded);
             Assert.Equal("", information.Cipher);
             Assert.NotEmpty(information.info);
-        }
-
-        [Fact]
-        public void ExerciseAnsweredWellIsScheduledForALaterDay()
-        {
-            int exerciseId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSEXERCISES" +
-                "(BASEID,PARENTID,INDEXNUMBER,EXERCISENAME,BACKGROUNDCOLOR,PRESENTATION, ANSWER , REPETITIONS,  STAGE,ISOUTSTANDING, NEXTREPETITION,LEARNINGPROCESS)" +
-                " VALUES('1','0','1','hola','-1','0','0','0','0','0','0','0')");
-            ExerciseLearningClass exercise = new ExerciseLearningClass();
-            exercise.loadExercise(exerciseId);
-            Assert.Equal("hola", exercise.Name);
-            exercise.SaveNewExercise(4);
-            exercise.loadExercise(exerciseId);
-            Assert.Equal(1, exercise.Repetitions);
-            Assert.Equal(4, exercise.Answer);
-            Assert.True(exercise.Stage > 0);
-            Assert.True(exercise.NextRepetition > DateTime.Now.Date.ToOADate());
         }
     }
 }

@@ -61,6 +61,25 @@ namespace MyApplication.Tests
         }
 
         [Fact]
+        public void MissingTrialFileBesideAUsedDatabaseEndsTheTrial()
+        {
+            string path = UserSecureClass.TrialFilePath;
+            byte[] trial = File.ReadAllBytes(path);
+            File.Delete(path);
+            try
+            {
+                UserSecureClass.InitClass();
+                Assert.Equal(ApplicationState.NeedRegister, UserSecureClass.State);
+                Assert.False(File.Exists(path));
+            }
+            finally
+            {
+                File.WriteAllBytes(path, trial);
+                UserSecureClass.InitClass();
+            }
+        }
+
+        [Fact]
         public void TrialEndsAfterFourteenDaysAndNoKeyRegisters()
         {
             string path = UserSecureClass.TrialFilePath;

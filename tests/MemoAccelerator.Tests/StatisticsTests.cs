@@ -87,7 +87,7 @@ namespace MyApplication.Tests
                 ((DevExpress.XtraEditors.ComboBoxEdit)form.Controls.Find("yearComboBox", true)[0]).SelectedIndex = day.Year - DateTime.Now.Year;
                 ((DevExpress.XtraEditors.ComboBoxEdit)form.Controls.Find("monthComboBox", true)[0]).SelectedIndex = day.Month - 1;
                 Scheduler scheduler = (Scheduler)form.Controls.Find("scheduler", true)[0];
-                int[] repetitions = (int[])typeof(Scheduler).GetField("repetitionTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scheduler);
+                int[] repetitions = TestStart.Field<int[]>(scheduler, "repetitionTable");
                 Assert.Equal(1, repetitions[day.Day - 1]);
                 Assert.Equal(0, repetitions[day.Day == 1 ? 1 : day.Day - 2]);
                 scheduler.schedulerItems.Find(item => item.DayNumber == day.Day).IsFocused = true;

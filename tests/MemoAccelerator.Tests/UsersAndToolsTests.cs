@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace MyApplication.Tests
@@ -190,18 +191,24 @@ namespace MyApplication.Tests
         }
 
         [Fact]
-        public void OptionsKeepHintsAndSoundsOff()
+        public void OptionsShowTheSettingsAndWriteAChangeBack()
         {
             Properties.Settings.Default.ShowHints = false;
-            Properties.Settings.Default.PlaySounds = false;
+            Properties.Settings.Default.PlaySounds = true;
             try
             {
                 using (OptionsForm form = new OptionsForm())
                 {
                     form.Init();
                     form.Show();
+                    CheckEdit hints = TestStart.Field<CheckEdit>(form, "showHintsCheckEdit");
+                    CheckEdit sounds = TestStart.Field<CheckEdit>(form, "playSoundsCheckEdit");
+                    Assert.False(hints.Checked);
+                    Assert.True(sounds.Checked);
+                    hints.Checked = true;
+                    sounds.Checked = false;
                 }
-                Assert.False(Properties.Settings.Default.ShowHints);
+                Assert.True(Properties.Settings.Default.ShowHints);
                 Assert.False(Properties.Settings.Default.PlaySounds);
             }
             finally
