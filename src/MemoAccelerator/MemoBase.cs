@@ -258,27 +258,22 @@ namespace MyApplication
             if (!fileOpenError)
             {
                 if (incorrectVersion)
-                {
                     resultOfCheck = true;
-                    connectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
-                    if (connectionString != BaseConnection.ConnectionString)
-                    {
-                        CloseConnection();
-                        BaseConnection.ConnectionString = connectionString;
-                        OpenConnection();
-                    }
-                }
                 else
                     XtraMessageBox.Show("This base is appropriate for newer version of MemoAccelerator. You have to update your program !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
                 XtraMessageBox.Show("Improper file !", "MemoAccelerator", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            if (!resultOfCheck && ownBaseWasOpen)
+            // an accepted file, or a refused one while the program had its own database open, leaves the program on its own database
+            if (resultOfCheck || ownBaseWasOpen)
             {
-                // a refused file stays closed: the program goes on with its own database
-                CloseConnection();
-                BaseConnection.ConnectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
-                OpenConnection();
+                connectionString = "Data Source=" + ProgramParameters.BasePath + ";New=True;Compress=True;Synchronous=Off";
+                if (connectionString != BaseConnection.ConnectionString)
+                {
+                    CloseConnection();
+                    BaseConnection.ConnectionString = connectionString;
+                    OpenConnection();
+                }
             }
 
             return resultOfCheck;

@@ -44,7 +44,8 @@ namespace MyApplication.Tests
             return text;
         }
 
-        private static void When(Func<Form, bool> wanted, Action<Form> act)
+        // Acts on the next shown form that is wanted.
+        internal static void When(Func<Form, bool> wanted, Action<Form> act)
         {
             Timer timer = new Timer();
             timer.Interval = 50;

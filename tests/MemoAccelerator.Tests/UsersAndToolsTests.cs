@@ -85,22 +85,11 @@ namespace MyApplication.Tests
         // Closes the next shown form whose class is named typeName (Mono's message box is a MessageBoxForm) and keeps its title.
         private static void close(string typeName, List<string> titles)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
+            TestStart.When(form => form.GetType().Name == typeName, form =>
             {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Visible && form.GetType().Name == typeName)
-                    {
-                        timer.Stop();
-                        titles.Add(form.Text);
-                        form.Close();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+                titles.Add(form.Text);
+                form.Close();
+            });
         }
 
         [Fact]
