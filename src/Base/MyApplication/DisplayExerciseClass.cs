@@ -88,6 +88,8 @@ namespace MyApplication
                 if (kind == 11) addNewInfoElement(id);
             }
 
+            exerciseDataReader.Dispose();
+
         }
 
 
@@ -150,6 +152,8 @@ namespace MyApplication
 
 
             }
+
+            labelDataReader.Dispose();
 
         }
 
@@ -221,7 +225,11 @@ namespace MyApplication
                 ////////////////////////
                 textEl.Visible = true;
 
+                textItemsDataReader.Dispose();
+
             }
+
+            textDataReader.Dispose();
 
         }
 
@@ -294,8 +302,11 @@ namespace MyApplication
                 ////////////////////////
                 radioGroupEl.Visible = true;
 
+                radioItemsDataReader.Dispose();
 
             }
+
+            radioGroupDataReader.Dispose();
 
         }
 
@@ -367,8 +378,11 @@ namespace MyApplication
                 ////////////////////////
                 checkBoxGroupEl.Visible = true;
 
+                checkBoxItemsDataReader.Dispose();
 
             }
+
+            checkBoxGroupDataReader.Dispose();
 
         }
 
@@ -440,8 +454,11 @@ namespace MyApplication
                 ////////////////////////
                 dropListEl.Visible = true;
 
+                dropItemsDataReader.Dispose();
 
             }
+
+            dropListDataReader.Dispose();
 
 
         }
@@ -521,8 +538,11 @@ namespace MyApplication
                 //////////////////////////////////////////////////////////////////////
                 dragAndDropEl.Visible = true;
 
+                dragAndDropItemsDataReader.Dispose();
 
             }
+
+            dragAndDropDataReader.Dispose();
 
         }
 
@@ -594,8 +614,11 @@ namespace MyApplication
                 ////////////////////////
                 underlineEl.Visible = true;
 
+                underlineItemsDataReader.Dispose();
 
             }
+
+            underlineDataReader.Dispose();
 
         }
 
@@ -657,6 +680,8 @@ namespace MyApplication
 
 
             }
+
+            imageDataReader.Dispose();
         }
 
         private static void addNewPlayElement(int ownerId)
@@ -712,6 +737,8 @@ namespace MyApplication
 
 
             }
+
+            playDataReader.Dispose();
 
         }
 
@@ -773,6 +800,8 @@ namespace MyApplication
 
             }
 
+            noteDataReader.Dispose();
+
         }
 
         private static void addNewInfoElement(int ownerId)
@@ -822,6 +851,8 @@ namespace MyApplication
 
 
             }
+
+            infoDataReader.Dispose();
 
         }
 
