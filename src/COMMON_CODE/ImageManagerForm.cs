@@ -863,7 +863,14 @@ namespace MyApplication
 					imgName = ((IDListItem)cItem.Value).Text;
 
 					//if file exists with the same name - try to change it
-					saveImageToFile( directoryForSaving, imgName, currentImageId );
+					try
+					{
+						saveImageToFile( directoryForSaving, imgName, currentImageId );
+					}
+					catch (Exception exc)
+					{
+						ProgramLogs.saveException( exc );
+					}
 				}
 			}
 			MyUtilities.DisableWaitingIndicator();
