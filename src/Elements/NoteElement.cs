@@ -287,7 +287,7 @@ namespace MyApplication
                         properties.setNoteAttributes(noteElementForm);
                     }
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
         }
