@@ -115,6 +115,11 @@ namespace MyApplication
 
         public void DisposeElement()
         {
+            if (this.isEventInitialized)
+            {
+                ProgramParameters.myPlayer.PlayElementChanged -= new EventHandler(PlayElement_PlayElementChanged);
+                isEventInitialized = false;
+            }
             
         }
 
