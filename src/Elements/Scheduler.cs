@@ -121,7 +121,7 @@ namespace MyApplication
             for (int i = 1; i <= 6; i++)
             {                    
                 rect.Y = topColumnHeight + 2 + (i - 1) * rect.Height;
-                drawHeaderCell(rect, getWeekNumber(new DateTime(currentYear, currentMonth, 1).AddDays(7 * (i - 1))).ToString(CultureInfo.InvariantCulture));         
+                drawHeaderCell(rect, getWeekNumber(new DateTime(currentYear, currentMonth, 1).AddDays(7 * (i - 1) + 1 - (int)new DateTime(currentYear, currentMonth, 1).DayOfWeek)).ToString(CultureInfo.InvariantCulture));         
             }
                 
             rect.Y = 0;
@@ -163,11 +163,11 @@ namespace MyApplication
 
             int cX = -1;
             int cY = -1;
-            if (relX > 0)
+            if (relX > 0 && properClmWDT > 0)
             {
                 cX = relX / properClmWDT;
             }
-            if (relY > 0)
+            if (relY > 0 && properRowHGT > 0)
             {
                 cY = relY / properRowHGT;
             }
