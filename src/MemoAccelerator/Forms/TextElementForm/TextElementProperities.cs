@@ -215,7 +215,7 @@ namespace MyApplication
                         textElementProperities.setTextElementAttributes(textElementForm);
                     }
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
         }
