@@ -26,9 +26,11 @@ namespace MyApplication
                 throw new IOException("File is tool large");
             }
             Byte[] imageBytes=null;
-            System.IO.FileStream fileStream = new System.IO.FileStream(fullPath, FileMode.Open, FileAccess.Read);
-            BinaryReader binaryReader = new BinaryReader(fileStream);
-            imageBytes = binaryReader.ReadBytes((int)(maxImageSize));
+            using (System.IO.FileStream fileStream = new System.IO.FileStream(fullPath, FileMode.Open, FileAccess.Read))
+            using (BinaryReader binaryReader = new BinaryReader(fileStream))
+            {
+                imageBytes = binaryReader.ReadBytes((int)(maxImageSize));
+            }
             return imageBytes;
         }
 
