@@ -121,6 +121,7 @@ namespace MyApplication
                     noteListBoxControl.Items.Add(item, 3);
                 }
             }
+            dr.Dispose();
 
             //// wyszukiwanie elementu do focus-a
             if (locateId > 0)
