@@ -485,7 +485,7 @@ namespace MyApplication {
                 }
 
                 ProgramParameters.MainFormPointer.toolStripLabel1.Text = "Repetitions | Course:";
-                ProgramParameters.MainFormPointer.toolStripLabel2.Text = LearningClass.coursesList[0].Name + " ";
+                ProgramParameters.MainFormPointer.toolStripLabel2.Text = courseName + " ";
 
                 DateTime timeOfAnswer = DateTime.Now;
 
