@@ -35,7 +35,7 @@ namespace MyApplication
 
 
             string q = "SELECT * FROM " + tableName + " WHERE ID='" + recordId + "'";
-            DbDataReader readerData = MemoBase.GetDataReader(q);
+            using (DbDataReader readerData = MemoBase.GetDataReader(q))
             if (readerData.Read())
             {
 
@@ -112,7 +112,7 @@ namespace MyApplication
 
 
             string q = "SELECT * FROM " + "PSEXERCISES" + " WHERE ID='" + recordId + "'";
-            DbDataReader readerData = MemoBase.GetDataReader(q);
+            using (DbDataReader readerData = MemoBase.GetDataReader(q))
             if (readerData.Read())
             {
 
@@ -322,6 +322,7 @@ namespace MyApplication
                 columns.Add(new ColumnDescription(columnName, columnType));
 
             }
+            drSchema.Dispose();
         }
 
         private static ColumnTypes getColumnKind(string columnType)
