@@ -21,7 +21,13 @@ namespace MyApplication
                 return 0;
             }
 
-            return 1;
+            if (Position != other.Position)
+            {
+                return Position.CompareTo(other.Position);
+            }
+
+            return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(Element)
+                .CompareTo(System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(other.Element));
         }
     }
 }
