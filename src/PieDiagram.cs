@@ -57,6 +57,10 @@ namespace MyApplication
             }
 
             sizeOfDiagram -= 2; // rozmiar wykresu
+            if (sizeOfDiagram <= 0)
+            {
+                return;
+            }
 
             LinearGradientBrush blueBrush, redBrush, yellowBrush, gray1Brush, gray2Brush, gray3Brush;
             Rectangle r = new Rectangle(Width / 2 - sizeOfDiagram / 2, Height / 2 - sizeOfDiagram / 2,
