@@ -16,7 +16,7 @@ namespace MyApplication
 
         public void readPlayElementsFromWorkSpace(XtraScrollableControl workSpace, CurrentMode currentMode)
         {
-            playElementsList.Clear();
+            Clear();
 
             if (MyApplication.Properties.Settings.Default.PlaySounds == false)
             {
