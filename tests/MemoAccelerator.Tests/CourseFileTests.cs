@@ -38,6 +38,11 @@ namespace MyApplication.Tests
         public void ExportedCourseLoadsBackAsANewCourseWithItsExercisesAndElements()
         {
             int courseId = NewCourse("Export me", 0);
+            // a text element with a keyboard of two keys; the stored keyboard of that name then loses one
+            int keyboardId = MemoBase.ExecuteNonQueryAndGetLastId("INSERT INTO PSVIRTUALKEYBOARDS(USERID,NAME) VALUES('" + ProgramParameters.LoggedUserId + "','Accents')");
+            MemoBase.ExecuteNonQuery("INSERT INTO PSVIRTUALKEYS(VIRTUALKEYBOARDID,VIRTUALKEY) VALUES('" + keyboardId + "','q'),('" + keyboardId + "','w')");
+            int exerciseId = MemoBase.ExecuteNonQueryAndGetInt("SELECT MIN(ID) FROM PSEXERCISES WHERE BASEID='" + courseId + "'");
+            MemoBase.ExecuteNonQuery("INSERT INTO PSTEXTELEMENTS(OWNERID,KEYBOARDID) VALUES('" + Element(exerciseId, 2) + "','" + keyboardId + "')");
             string path = Path.Combine(folder, "exported.maf");
             using (SaveCourseToFileForm form = new SaveCourseToFileForm())
             {
@@ -45,9 +50,12 @@ namespace MyApplication.Tests
                 form.Show();
                 Answering(DialogResult.OK, path, () => form.saveButton.PerformClick());
             }
+            MemoBase.ExecuteNonQuery("DELETE FROM PSVIRTUALKEYS WHERE VIRTUALKEYBOARDID='" + keyboardId + "' AND VIRTUALKEY='w'");
             int loadedId = Load(path, "Loaded back");
             Assert.NotEqual(courseId, loadedId);
             Assert.Equal(Describe(courseId), Describe(loadedId));
+            Assert.Equal("q,w", MemoBase.ExecuteNonQueryAndGetString("SELECT group_concat(VIRTUALKEY) FROM (SELECT VIRTUALKEY FROM PSVIRTUALKEYS WHERE VIRTUALKEYBOARDID=(SELECT KEYBOARDID FROM PSTEXTELEMENTS"
+                + " WHERE OWNERID IN (SELECT ID FROM PSELEMENTS WHERE OWNERID IN (SELECT ID FROM PSEXERCISES WHERE BASEID='" + loadedId + "'))) ORDER BY VIRTUALKEY)"));
         }
 
         [Fact]

@@ -424,7 +424,7 @@ namespace MyApplication
 
 
 
-               if (countNormalKeys == countTemporaryKeys)
+               if (countNormalKeys == countTemporaryKeys && countNormalKeys == MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(DISTINCT VIRTUALKEY) FROM MVVIRTUALKEYS WHERE VIRTUALKEYBOARDID='" + temporaryId + "'"))
                {
                    keyboardisIdentical = true;
                    break;
