@@ -267,7 +267,7 @@ namespace MyApplication
 			this.optionUpButton.Properties.Appearance.Options.UseBackColor = true;
 			this.optionUpButton.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 			this.optionUpButton.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Separator)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
 			this.optionUpButton.Properties.LookAndFeel.SkinName = "Money Twins";
 			this.optionUpButton.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.optionUpButton.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
