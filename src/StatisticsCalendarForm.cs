@@ -326,7 +326,7 @@ namespace MyApplication
                                     " )";
                 }
 
-                DbDataReader result = MemoBase.GetDataReader(queryText);
+                using (DbDataReader result = MemoBase.GetDataReader(queryText))
                 while (result.Read())
                 {
 
