@@ -31,7 +31,7 @@ namespace MyApplication
                         currentDragAndDropElementProperities.setDragAndDropsAttributes(dragAndDropElementForm);
                     }
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
         }

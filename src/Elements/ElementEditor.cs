@@ -47,7 +47,7 @@ namespace MyApplication
 
                         properties.setInfoAttributes(infoElementForm);
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
 
 
@@ -414,7 +414,7 @@ namespace MyApplication
 
                         properties.setCheckBoxGroupsAttributes(checkBoxGroupElementForm);
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
 
 
@@ -638,7 +638,7 @@ namespace MyApplication
 
                         properties.setLabelsAttributes(labelElementForm);
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
 
 

@@ -634,7 +634,7 @@ namespace MyApplication
                     }
                 }
 
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
 

@@ -279,7 +279,7 @@ namespace MyApplication
                     }
                 }
 
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
 
 
             }

@@ -36,7 +36,7 @@ namespace MyApplication
                         radioGroups.setRadioGroupsAttributes(radiogroupform);
                     }
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
         }

@@ -41,7 +41,7 @@ namespace MyApplication
                         dropListElementProperities.setDropListElementAttributes(editForm);
                     }
                 }
-                value = "click ...";
+                value = context.PropertyDescriptor.GetValue(context.Instance);
             }
             return value;
         }
