@@ -29,7 +29,7 @@ namespace MyApplication
             using (System.IO.FileStream fileStream = new System.IO.FileStream(fullPath, FileMode.Open, FileAccess.Read))
             using (BinaryReader binaryReader = new BinaryReader(fileStream))
             {
-                imageBytes = binaryReader.ReadBytes((int)(maxImageSize));
+                imageBytes = binaryReader.ReadBytes(maxImageSize);
             }
             return imageBytes;
         }

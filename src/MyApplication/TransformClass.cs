@@ -66,7 +66,7 @@ namespace MyApplication
                     if (columns[i].ColumnType == ColumnTypes.Blob)
                     {
                         wasCompressed = false;
-                        pictureBuffer = (Byte[])MemoBase.LoadPicture(tableName, recordId, columns[i].Name); 
+                        pictureBuffer = MemoBase.LoadPicture(tableName, recordId, columns[i].Name); 
                         
                         
 
@@ -169,7 +169,7 @@ namespace MyApplication
                     if (columns[i].ColumnType == ColumnTypes.Blob)
                     {
                         wasCompressed = false;
-                        pictureBuffer = (Byte[])MemoBase.LoadPicture("PSEXERCISES", recordId, columns[i].Name);
+                        pictureBuffer = MemoBase.LoadPicture("PSEXERCISES", recordId, columns[i].Name);
 
 
                         compressedBuffer = Compression.Compress(pictureBuffer);
