@@ -57,7 +57,7 @@ namespace MyApplication
                 displayInfo(-1);
                 return;
             }
-            if (theNode.BaseId == 0 || theNode.SelectedImageIndex == 1)
+            if (theNode.BaseId == 0 || theNode.SelectedImageIndex == (int)ImageIndexType.Course)
             {
                 this.Enabled = true;
                 if (theNode.BaseId == 0)

@@ -538,7 +538,7 @@ namespace MyApplication
 			CurrentlySelectedBase = 0;
 			if( coursesTreeView.SelectedNode != null )
 				CurrentlySelectedBase = ((BaseTreeNode)coursesTreeView.SelectedNode).BaseId;
-			if( CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == 0 )
+			if( CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == (int)ImageIndexType.Folder )
 				CurrentlySelectedBase = 0;
 
 			return CurrentlySelectedBase;
@@ -612,7 +612,7 @@ namespace MyApplication
 			CurrentlySelectedBase = 0;
 			if( coursesTreeView.SelectedNode != null )
 				CurrentlySelectedBase = ((BaseTreeNode)coursesTreeView.SelectedNode).BaseId;
-			if( CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == 0 )
+			if( CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == (int)ImageIndexType.Folder )
 				CurrentlySelectedBase = -1;
 			if( coursesTreeView.SelectedNode == coursesTreeView.Nodes[0] )
 				CurrentlySelectedBase = 0;

@@ -363,7 +363,7 @@ namespace MyApplication
         private void coursesTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
             BaseTreeNode node = (BaseTreeNode)e.Node;
-            if (node.ImageIndex == 0)
+            if (node.ImageIndex == (int)ImageIndexType.Folder)
             {
                 ProgramParameters.CurrentBaseId = 0;
                 ProgramParameters.CurrentFolderId = node.BaseId;
@@ -672,11 +672,11 @@ namespace MyApplication
         {
             if (coursesTreeView.SelectedNode != null)
             {
-                if (coursesTreeView.SelectedNode.SelectedImageIndex == 0)
+                if (coursesTreeView.SelectedNode.SelectedImageIndex == (int)ImageIndexType.Folder)
                 {
                     basesTreeView.editSelectedFolder();
                 }
-                if (coursesTreeView.SelectedNode.SelectedImageIndex == 1)
+                if (coursesTreeView.SelectedNode.SelectedImageIndex == (int)ImageIndexType.Course)
                 {
                     basesTreeView.editSelectedBase();
                 }
@@ -698,13 +698,13 @@ namespace MyApplication
                     return;
                 }
 
-                if (coursesTreeView.SelectedNode.SelectedImageIndex == 0 && XtraMessageBox.Show("Do you really want to remove selected folder ?", "MemoAccelerator", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                if (coursesTreeView.SelectedNode.SelectedImageIndex == (int)ImageIndexType.Folder && XtraMessageBox.Show("Do you really want to remove selected folder ?", "MemoAccelerator", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     basesTreeView.deleteSelectedFolder();
                     basesTreeView.initialize();
                     showFolder();
                 }
-                if (coursesTreeView.SelectedNode.SelectedImageIndex == 1 && XtraMessageBox.Show("Are you sure ? All exercises and all information about these exercises (progress, learning etc) from selected course will be removed !", "MemoAccelerator", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                if (coursesTreeView.SelectedNode.SelectedImageIndex == (int)ImageIndexType.Course && XtraMessageBox.Show("Are you sure ? All exercises and all information about these exercises (progress, learning etc) from selected course will be removed !", "MemoAccelerator", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     MyUtilities.ShowWaitingIndicator(ProgramParameters.MainFormPointer, "Removing course...");
                     int baseId = (coursesTreeView.SelectedNode as BaseTreeNode).BaseId;
@@ -753,7 +753,7 @@ namespace MyApplication
             e.Effect = DragDropEffects.None;
             Point clientPoint = coursesTreeView.PointToClient(new Point(e.X, e.Y));
             BaseTreeNode nodeAtTarget = coursesTreeView.GetNodeAt(clientPoint) as BaseTreeNode;
-            if (nodeAtTarget != null && nodeAtTarget.ImageIndex == 0 && nodeAtTarget != coursesTreeView.SelectedNode)
+            if (nodeAtTarget != null && nodeAtTarget.ImageIndex == (int)ImageIndexType.Folder && nodeAtTarget != coursesTreeView.SelectedNode)
             {
 
                 // Retrieve the node that was dragged.
@@ -796,7 +796,7 @@ namespace MyApplication
             Point clientPoint = coursesTreeView.PointToClient(new Point(e.X, e.Y ));
             BaseTreeNode nodeAtTarget = coursesTreeView.GetNodeAt(clientPoint) as BaseTreeNode;
             BaseTreeNode nodeBeingDragged = (BaseTreeNode)e.Data.GetData(typeof(BaseTreeNode));
-            if (nodeAtTarget.ImageIndex == 0)
+            if (nodeAtTarget.ImageIndex == (int)ImageIndexType.Folder)
             {
                 this.coursesTreeView.BeginUpdate();
                 nodeBeingDragged.Remove();
@@ -804,7 +804,7 @@ namespace MyApplication
                 nodeBeingDragged.EnsureVisible();
                 this.coursesTreeView.SelectedNode = nodeBeingDragged;
                 string commandText = "";
-                if (nodeBeingDragged.ImageIndex == 1)
+                if (nodeBeingDragged.ImageIndex == (int)ImageIndexType.Course)
                 {
                     commandText = "UPDATE PSBASES SET PARENTFOLDERID='" + nodeAtTarget.BaseId + "' WHERE ID='" + nodeBeingDragged.BaseId + "'";
                 }

@@ -156,7 +156,7 @@ namespace MyApplication
             {
                 CurrentlySelectedBase = ((BaseTreeNode)tvBases.SelectedNode).BaseId;
             }
-            if (CurrentlySelectedBase > 0 && tvBases.SelectedNode.ImageIndex == 0)
+            if (CurrentlySelectedBase > 0 && tvBases.SelectedNode.ImageIndex == (int)ImageIndexType.Folder)
             {
                 CurrentlySelectedBase = -1;
             }
@@ -234,7 +234,7 @@ namespace MyApplication
             {
                 CurrentlySelectedBase = ((BaseTreeNode)tvBases.SelectedNode).BaseId;
             }
-            if (CurrentlySelectedBase > 0 && tvBases.SelectedNode.ImageIndex == 0)
+            if (CurrentlySelectedBase > 0 && tvBases.SelectedNode.ImageIndex == (int)ImageIndexType.Folder)
             {
                 CurrentlySelectedBase = 0;
             }

@@ -730,7 +730,7 @@ namespace MyApplication
                 CurrentlySelectedBase = ((BaseTreeNode)coursesTreeView.SelectedNode).BaseId;
                 
             }
-            if (CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == 0)
+            if (CurrentlySelectedBase > 0 && coursesTreeView.SelectedNode.ImageIndex == (int)ImageIndexType.Folder)
             {
                 CurrentlySelectedBase = -1;
             }

@@ -121,14 +121,14 @@ namespace MyApplication
             // Reading or listening presentation -> it's a presentation
             if (isPresentation)
             {
-                idTreeNode.ImageIndex = 2;
-                idTreeNode.SelectedImageIndex = 2;
+                idTreeNode.ImageIndex = (int)ImageIndexType.Presentation;
+                idTreeNode.SelectedImageIndex = (int)ImageIndexType.Presentation;
                 return;
             }
 
             // Other exercise
-            idTreeNode.ImageIndex = 3;
-            idTreeNode.SelectedImageIndex = 3;
+            idTreeNode.ImageIndex = (int)ImageIndexType.Exercise;
+            idTreeNode.SelectedImageIndex = (int)ImageIndexType.Exercise;
         }
 
         #endregion
