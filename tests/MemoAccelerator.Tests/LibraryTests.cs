@@ -104,6 +104,12 @@ namespace MyApplication.Tests
                 TestStart.AnswerMessageBox(DialogResult.Yes);
                 SaveTo(form, folder);
                 Assert.True(File.Exists(Path.Combine(folder, name + "-renamed.png")));
+                // a name that is no file name: the save goes on and takes its waiting window away
+                TestStart.Answer<ChangeNameForm>(change => { change.teName.Text = "km/h"; TestStart.Press(change, "okButton"); });
+                TestStart.Press(form, "btnChangeName");
+                TestStart.AnswerMessageBox(DialogResult.Yes);
+                SaveTo(form, folder);
+                Assert.False(ProgramParameters.ShowWaitingForm);
 
                 using (ImageManagerForm picker = new ImageManagerForm())
                 {
