@@ -7,7 +7,7 @@ namespace MyApplication {
 		private MenuStrip mainMenuStrip;
 		private ToolStripMenuItem onlyToolStripMenuItem;
 		private ToolStripMenuItem exitToolStripMenuItem;
-		private ToolStripMenuItem kolejnyToolStripMenuItem;
+		private ToolStripMenuItem toolsToolStripMenuItem;
 		private ToolStripMenuItem optionsToolStripMenuItem;
 		private System.Windows.Forms.StatusStrip mainStatusStrip;
 		private System.Windows.Forms.ImageList baseImageList;
@@ -153,6 +153,6 @@ namespace MyApplication {
 		private bool forceToReloadAllCoursesInformation=false;
 		public bool forceToReloadMainForm = false;
 		internal LearningForm learningForm;
-		private BasesTreeView basesStatsticsTreeViewnew;
+		private BasesTreeView statisticsBasesTreeView;
 	}
 }

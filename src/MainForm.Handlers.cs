@@ -499,7 +499,7 @@ namespace MyApplication
         {
             if (main2TabControl.SelectedTabPage == statisticsTabPage)
             {
-                basesStatsticsTreeViewnew.initialize();
+                statisticsBasesTreeView.initialize();
                 showMainFormBottomInformation();
             }
         }

@@ -356,7 +356,7 @@ namespace MyApplication
             indexTabPage.Refresh();
             coursesIndexTabControl.SelectedTabPage = coursesTabPage;
 
-            basesStatsticsTreeViewnew = new BasesTreeView(statisticsCoursesTreeView);
+            statisticsBasesTreeView = new BasesTreeView(statisticsCoursesTreeView);
             defaultToolTipController.DefaultController.Active = MyApplication.Properties.Settings.Default.ShowHints;
         }
 

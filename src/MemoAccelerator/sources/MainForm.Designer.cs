@@ -47,7 +47,7 @@ namespace MyApplication
             this.noteManagerButton = new System.Windows.Forms.ToolStripMenuItem();
             this.virtualKeyboardsButton = new System.Windows.Forms.ToolStripMenuItem();
             this.templatesManagerButton = new System.Windows.Forms.ToolStripMenuItem();
-            this.kolejnyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.administrationToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.backupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -473,7 +473,7 @@ namespace MyApplication
             this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.onlyToolStripMenuItem,
             this.toolStripMenuItem1,
-            this.kolejnyToolStripMenuItem,
+            this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = "mainMenuStrip";
@@ -573,9 +573,9 @@ namespace MyApplication
             this.templatesManagerButton.Text = "Template Manager";
             this.templatesManagerButton.Click += new System.EventHandler(this.templatesManagerButton_Click);
             // 
-            // kolejnyToolStripMenuItem
+            // toolsToolStripMenuItem
             // 
-            this.kolejnyToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.optionsToolStripMenuItem,
             this.administrationToolStripMenuItem1,
             this.usersToolStripMenuItem,
@@ -584,9 +584,9 @@ namespace MyApplication
             this.toolStripSeparator5,
             this.publishToolStripMenuItem,
             this.keyGeneratorToolStripMenuItem});
-            this.kolejnyToolStripMenuItem.Name = "kolejnyToolStripMenuItem";
-            this.kolejnyToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
-            this.kolejnyToolStripMenuItem.Text = "Tools";
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // optionsToolStripMenuItem
             // 
