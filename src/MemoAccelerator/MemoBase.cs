@@ -81,8 +81,9 @@ namespace MyApplication
         internal static bool restoreBaseFromFile(String newBasePath)
         {
             MemoBase.CloseConnection();
+            File.Copy(newBasePath, ProgramParameters.BasePath + ".new", true);
             File.Delete(ProgramParameters.BasePath);
-            File.Copy(newBasePath, ProgramParameters.BasePath, true);
+            File.Move(ProgramParameters.BasePath + ".new", ProgramParameters.BasePath);
             bool incorrectVersion = CheckBaseVersion(ProgramParameters.BasePath);
             return (incorrectVersion);
         }
@@ -232,14 +233,21 @@ namespace MyApplication
             if (!fileOpenError)
             {
                 int majorBase = 0, minorBase = 0, buildBase = 0;
-                DbDataReader dataReader = GetDataReader("SELECT MAJOR,MINOR,BUILD FROM PSPARAM WHERE ID='1'");
-                if (dataReader.Read())
+                try
                 {
-                    majorBase = dataReader.GetInt32(dataReader.GetOrdinal("MAJOR"));
-                    minorBase = dataReader.GetInt32(dataReader.GetOrdinal("MINOR"));
-                    buildBase = dataReader.GetInt32(dataReader.GetOrdinal("BUILD"));
+                    DbDataReader dataReader = GetDataReader("SELECT MAJOR,MINOR,BUILD FROM PSPARAM WHERE ID='1'");
+                    if (dataReader.Read())
+                    {
+                        majorBase = dataReader.GetInt32(dataReader.GetOrdinal("MAJOR"));
+                        minorBase = dataReader.GetInt32(dataReader.GetOrdinal("MINOR"));
+                        buildBase = dataReader.GetInt32(dataReader.GetOrdinal("BUILD"));
+                    }
+                    dataReader.Close();
                 }
-                dataReader.Close();
+                catch (Exception)
+                {
+                    fileOpenError = true;
+                }
                 int majorProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
                 int minorProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor;
                 int buildProgram = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;

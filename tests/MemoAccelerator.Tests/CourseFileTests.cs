@@ -163,6 +163,11 @@ namespace MyApplication.Tests
             MainForm restoring = new MainForm();
             try
             {
+                // the program's own database picked as the backup keeps its data
+                texts = Answering(DialogResult.Yes, ProgramParameters.BasePath, () => Menu(restoring, "restoreFromBackupToolStripMenuItem").PerformClick());
+                Assert.Contains("Process completed successfully. Now the program will be closed.", texts);
+                Assert.Equal(1, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSBASES WHERE ID='" + courseId + "'"));
+                restoring = new MainForm();
                 texts = Answering(DialogResult.Yes, backup, () => Menu(restoring, "restoreFromBackupToolStripMenuItem").PerformClick());
                 Assert.Contains("Process completed successfully. Now the program will be closed.", texts);
                 Assert.Equal(0, MemoBase.ExecuteNonQueryAndGetInt("SELECT COUNT(ID) FROM PSBASES WHERE ID='" + courseId + "'"));
@@ -186,6 +191,11 @@ namespace MyApplication.Tests
             int courses = CourseCount();
             List<string> texts = Click("restoreFromBackupToolStripMenuItem", DialogResult.Yes, notADatabase);
             Assert.Equal(new[] { "Cannot open this file !", "Improper file !" }, texts.Skip(1));
+            Assert.Equal(courses, CourseCount());
+            // an empty file opens as a database without the version table
+            File.WriteAllText(notADatabase, "");
+            texts = Click("restoreFromBackupToolStripMenuItem", DialogResult.Yes, notADatabase);
+            Assert.Equal(new[] { "Improper file !" }, texts.Skip(1));
             Assert.Equal(courses, CourseCount());
         }
 
